@@ -3,6 +3,7 @@ using System.Resources;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Security;
+using IntPtr = nint;
 
 internal partial class Module
 {
@@ -21,6 +22,10 @@ internal partial class Module
 		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
 		return h;
 	}
+
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void auu(br* p0, uint p1, int p2);
 
 	/// <summary>
 	/// Delegates with both trailing arguments zero. Other members in this class use the same
@@ -43,9 +48,21 @@ internal partial class Module
 		return h;
 	}
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void avv(bx* p0, uint p1, int p2);
+
 	public static unsafe void arj(bx* h)
 	{
 		avv(h, 0u, 0);
+	}
+
+	/// <summary>
+	/// The formula component's own cleanup: clears its state byte at 108, which ass reports.
+	/// </summary>
+	public static unsafe void asp(PD_CompFormula* h)
+	{
+		*(byte*)((IntPtr)h + 108L) = 0;
 	}
 
 	/// <summary>
@@ -123,6 +140,9 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 108L);
 	}
 
+	// The formula interface entries. Their values are hidden by the code, so none is given here.
+	public static int tn, si, sj;
+
 	/// <summary>
 	/// Fills the public interface structure with three 4-byte entries at offsets 0, 4 and 8, and
 	/// always reports success with 1.
@@ -135,6 +155,9 @@ internal partial class Module
 		*(int*)((IntPtr)iStruct + 8L) = sj;
 		return 1;
 	}
+
+	// The formula component's name. Its value is hidden by the code, so none is given here.
+	public static unsafe sbyte* pn;
 
 	/// <summary>
 	/// Returns the component's shared name string. The pointer refers to a static, so callers must
@@ -320,10 +343,22 @@ internal partial class Module
 		return h;
 	}
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void bed(gf* p0, uint p1, int p2);
+
 	public unsafe static void azq(gf* h)
 	{
 		bed(h, 0, 0);
 	}
+
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe ag* axe(ag* p0, ag* p1);
+
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe gf* beg(gf* p0, gf* p1);
 
 	/// <summary>
 	/// Copy-assignment for the database read callback structure. The two leading flag bytes are
@@ -354,9 +389,30 @@ internal partial class Module
 		return h;
 	}
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void bff(gl* p0, uint p1, int p2);
+
 	public unsafe static void bad(gl* h)
 	{
 		bff(h, 0, 0);
+	}
+
+	/// <summary>
+	/// End of program for the database access component: clears its state byte at 108, which bau
+	/// reports.
+	/// </summary>
+	public static unsafe void baq(PD_CompDbAccess* h)
+	{
+		*(byte*)((IntPtr)h + 108L) = 0;
+	}
+
+	/// <summary>
+	/// The database access component's own cleanup does what the end of the program does.
+	/// </summary>
+	public static unsafe void ban(PD_CompDbAccess* h)
+	{
+		baq(h);
 	}
 
 	/// <summary>
@@ -378,6 +434,27 @@ internal partial class Module
 		PD_setUserError(0);
 		return *(byte*)((IntPtr)h + 108L);
 	}
+
+	// The addresses of the core library's three message constants (const char* variables), found
+	// through the platform's loader when the module loads.
+	public static readonly IntPtr __imp_PD_PUB_OBJ_MESG_INIT_POBJ = coreExport("PD_PUB_OBJ_MESG_INIT_POBJ");
+	public static readonly IntPtr __imp_PD_PUB_OBJ_MESG_START_PROGRAM = coreExport("PD_PUB_OBJ_MESG_START_PROGRAM");
+	public static readonly IntPtr __imp_PD_PUB_OBJ_MESG_END_PROGRAM = coreExport("PD_PUB_OBJ_MESG_END_PROGRAM");
+
+	/// <summary>
+	/// Opens the core library beside the module and returns the address of its export 'name'.
+	/// </summary>
+	private static IntPtr coreExport(string name)
+	{
+		string dir = System.IO.Path.GetDirectoryName(typeof(Module).Assembly.Location);
+		return dlsym(dlopen(System.IO.Path.Combine(dir, "libpdfcoreu.so"), 2), name);
+	}
+
+	[DllImport("libdl.so.2")]
+	private static extern IntPtr dlopen(string fileName, int flags);
+
+	[DllImport("libdl.so.2")]
+	private static extern IntPtr dlsym(IntPtr handle, string name);
 
 	/// <summary>
 	/// Handles a public-object message for the database access component. The base
@@ -419,12 +496,17 @@ internal partial class Module
 		return num;
 	}
 
+	// The database access interface entries and name. Their values are hidden by the code, so none
+	// is given here.
+	public static int aeo, adb, ade;
+	public static unsafe sbyte* aaz;
+
 	public static unsafe int bbf(PD_PubInterface* iStruct)
 	{
 		PD_setUserError(0);
 		*(int*)iStruct = aeo;
 		*(int*)((IntPtr)iStruct + 4L) = adb;
-		*(int*)((IntPtr)iStruct + 8L) = adc;
+		*(int*)((IntPtr)iStruct + 8L) = ade;
 		return 1;
 	}
 
@@ -446,6 +528,10 @@ internal partial class Module
 		return h;
 	}
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void bgm(ho* p0, uint p1, int p2);
+
 	public unsafe static void bbv(ho* h)
 	{
 		bgm(h, 0, 0);
@@ -462,6 +548,10 @@ internal partial class Module
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
+
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void bhn(hi* p0, uint p1, int p2);
 
 	public unsafe static void bcg(hi* h)
 	{
@@ -733,6 +823,14 @@ internal partial class Module
 	}
 
 	/// <summary>
+	/// The print component's own cleanup: releases its print manager.
+	/// </summary>
+	public static unsafe void bmf(PD_CompPrint* h)
+	{
+		bmj(h);
+	}
+
+	/// <summary>
 	/// Tears down a print component. Its own cleanup runs before the ports it may still use are
 	/// destroyed.
 	/// </summary>
@@ -763,7 +861,7 @@ internal partial class Module
 		if (num2 != 0)
 		{
 			nint* ptr = &num;
-			IntPtr value = new IntPtr(num2);
+			IntPtr value = (IntPtr)num2;
 			*ptr = value;
 			// The explicit IntPtr-to-GCHandle conversion rebuilds the handle from its raw value.
 			// The value must be one that GCHandle.ToIntPtr produced and that has not yet been
@@ -783,11 +881,16 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 108L);
 	}
 
+	// The print interface entries and name. Their values are hidden by the code, so none is given
+	// here.
+	public static int aim, aii, aik;
+	public static unsafe sbyte* ahk;
+
 	public static unsafe int bmv(PD_PubInterface* iStruct)
 	{
 		PD_setUserError(0);
 		*(int*)iStruct = aim;
-		*(int*)((IntPtr)iStruct + 4L) = aij;
+		*(int*)((IntPtr)iStruct + 4L) = aii;
 		*(int*)((IntPtr)iStruct + 8L) = aik;
 		return 1;
 	}
@@ -810,6 +913,10 @@ internal partial class Module
 		bvy((PD_DataPort*)((IntPtr)h + 116L));
 	}
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void bos(iz* p0, uint p1, int p2, int p3);
+
 	/// <summary>
 	/// Passes 256 as the first numeric argument, with the other two zero.
 	/// </summary>
@@ -824,13 +931,19 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 96L);
 	}
 
+	// The function components' step-execute flag, interface entries and name. Their values are
+	// hidden by the code, so none is given here.
+	public static byte ajy;
+	public static int aly, akz, ala;
+	public static unsafe sbyte* akd;
+
 	/// <summary>
 	/// Sets the process-wide step-execute flag. Every function component reads the same static, so
 	/// the change is not per instance.
 	/// </summary>
 	public static void bnu(byte stepExecute)
 	{
-		ajz = stepExecute;
+		ajy = stepExecute;
 	}
 
 	public static unsafe int boj(PD_PubInterface* iStruct)
@@ -870,6 +983,10 @@ internal partial class Module
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
+
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void bqt(ji* p0, uint p1, int p2);
 
 	public unsafe static void bpf(ji* h)
 	{
@@ -918,10 +1035,6 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	/// <summary>
-	/// Unlike its siblings, this emptiness test reads the int at offset 16 rather than 12 once the
-	/// flag at 20 is set.
-	/// </summary>
 	public static unsafe byte bsi(jb* h)
 	{
 		PD_setUserError(0);
@@ -929,8 +1042,12 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 16L) == 0) ? 1 : 0));
+		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
 	}
+
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe jc* bsw(jc* p0, jc* p1);
 
 	/// <summary>
 	/// Copies the byte at 4, hands the 24-byte member at 8 to its own assignment routine, then
@@ -1084,7 +1201,7 @@ internal partial class Module
 		*(int*)((IntPtr)h + 4L) = 0;
 		*(sbyte*)((IntPtr)h + 8L) = 0;
 		*(sbyte*)((IntPtr)h + 9L) = 0;
-		bwd((PD_StringW*)((IntPtr)h + 12L), (char*)null);
+		aur((PD_StringW*)((IntPtr)h + 12L), (char*)null);
 		*(int*)((IntPtr)h + 24L) = (int)h;
 		*(int*)((IntPtr)h + 28L) = 0;
 		*(int*)((IntPtr)h + 32L) = 0;
@@ -1110,7 +1227,7 @@ internal partial class Module
 		// The string at 12 and the key input at 24 are copied by their own native assignment
 		// routines rather than byte by byte. Those members may own storage that a raw copy would
 		// share.
-		bwd((PD_StringW*)((IntPtr)h + 12L), (PD_StringW*)((IntPtr)obj + 12L));
+		aur((PD_StringW*)((IntPtr)h + 12L), (PD_StringW*)((IntPtr)obj + 12L));
 		caw((PD_WinKeyInputW*)((IntPtr)h + 24L), (PD_WinKeyInputW*)((IntPtr)obj + 24L));
 		return h;
 	}
@@ -1129,7 +1246,7 @@ internal partial class Module
 		byte b2;
 		// The cheap integer and byte fields are compared first. The && short-circuits, so the
 		// string and key-input comparisons only run when the scalar fields already match.
-		if (*(int*)h == *(int*)obj && *(int*)((IntPtr)h + 4L) == *(int*)((IntPtr)obj + 4L) && *(sbyte*)((IntPtr)h + 8L) == *(sbyte*)((IntPtr)obj + 8L) && *(sbyte*)((IntPtr)h + 9L) == *(sbyte*)((IntPtr)obj + 9L) && bwq((PD_StringW*)((IntPtr)h + 12L), (PD_StringW*)((IntPtr)obj + 12L)) != 0 && cax((PD_WinKeyInputW*)((IntPtr)h + 24L), (PD_WinKeyInputW*)((IntPtr)obj + 24L)))
+		if (*(int*)h == *(int*)obj && *(int*)((IntPtr)h + 4L) == *(int*)((IntPtr)obj + 4L) && *(sbyte*)((IntPtr)h + 8L) == *(sbyte*)((IntPtr)obj + 8L) && *(sbyte*)((IntPtr)h + 9L) == *(sbyte*)((IntPtr)obj + 9L) && auv((PD_StringW*)((IntPtr)h + 12L), (PD_StringW*)((IntPtr)obj + 12L)) != 0 && cax((PD_WinKeyInputW*)((IntPtr)h + 24L), (PD_WinKeyInputW*)((IntPtr)obj + 24L)))
 		{
 			b2 = 1;
 		}
@@ -1148,20 +1265,8 @@ internal partial class Module
 	public static unsafe void bvj(CompAppIntRegTok* h)
 	{
 		*(int*)((IntPtr)h + 24L) = (int)h;
-		*(int*)((IntPtr)h + 28L) = (int)bxb((PD_StringW*)((IntPtr)h + 12L));
+		*(int*)((IntPtr)h + 28L) = (int)aus((PD_StringW*)((IntPtr)h + 12L));
 	}
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static unsafe extern int PD_reportStatus(int fromGUI, sbyte* message, uint flags);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void PD_setUserError(int theError);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void delete(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SpecialName]
@@ -1221,14 +1326,17 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe PD_PublicClassDesc* bvx(PD_PublicClassDesc* p0, PD_PublicClassDesc* p1);
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bvy(PD_DataPort* p0);
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bvz(PD_ProcessPort* p0);
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bwa(PD_PubObjPort* p0);
@@ -1257,10 +1365,12 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bwg(PD_WinFormDesc* p0);
 
+	[DllImport("msvcrtm", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double ceil(double p0);
 
+	[DllImport("msvcrtm", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double floor(double p0);
@@ -1277,16 +1387,13 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int PD_strcmpW(char* p0, char* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int bwj(PD_Component* p0, sbyte* p1, void** p2);
 
 	/// <summary>
 	/// The third argument selects the comparison mode, and a nonzero return means the strings are
 	/// equal. bbc relies on that.
 	/// </summary>
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe byte PD_strsEqual(sbyte* p0, sbyte* p1, byte p2);
@@ -1314,10 +1421,6 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe byte bwp(PD_Var* p0, PD_Var* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe sbyte* PD_msg(uint p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1351,17 +1454,6 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe PD_WinUIProperty* bwx(PD_WinUIProperty* p0, PD_WinUIProperty* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void* @new(uint p0);
-
-	/// <summary>
-	/// Unlike memcpy, memmove handles source and destination ranges that overlap.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SpecialName]
@@ -1398,10 +1490,6 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe PD_StringW* bwd(PD_StringW* p0, sbyte* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe byte PD_isEmptyStrW(char* p0, byte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1455,14 +1543,6 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int bxl(PD_StringW* p0, char* p1, char* p2, char* p3, byte p4);
-
-	/// <summary>
-	/// Converts a managed string into the native wide string in p1. The managed string is
-	/// marshalled by the runtime for the call.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int PD_netStringToPyramidStrW(string p0, PD_StringW* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1557,10 +1637,12 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* bye(PD_Var* p0);
 
+	[DllImport("pdcharu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* byf(PD_String* p0);
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	public static extern unsafe int byg(PD_ProcessComponent* p0, PD_PublicObjMesg* p1);
@@ -1672,13 +1754,6 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int bzb(PD_StringW* p0, char* p1, uint p2, uint p3);
 
-	/// <summary>
-	/// Counts wide characters up to, but not including, the terminating null.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe uint wcslen(char* p0);
-
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SpecialName]
@@ -1747,10 +1822,6 @@ internal partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool PD_accessReportRun(sbyte* p0, sbyte* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void free(void* p0);
-
 	/// <summary>
 	/// Fills an array of name pointers and a count through the out parameters. Ownership of the
 	/// returned array is decided by the native side.
@@ -1818,15 +1889,7 @@ internal partial class Module
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe char* wcsstr(char* p0, char* p1);
-
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	public static extern unsafe PD_Var* cba(PD_Var* p0, char* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe byte PD_filePathExistsW(char* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1836,6 +1899,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bzj(PD_CompNest* p0);
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bzk(PD_CompStart* p0);
@@ -2030,10 +2094,12 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	public static extern unsafe void cav(PD_WinKeyInputW* p0);
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	public static extern unsafe PD_WinKeyInputW* caw(PD_WinKeyInputW* p0, PD_WinKeyInputW* p1);
 
+	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2043,10 +2109,6 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe PD_WinKeyInputW* cay(PD_WinKeyInputW* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int PD_stripPaddedCharsW(PD_StringW* p0, char* p1, sbyte p2, sbyte p3, int p4, int p5);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

@@ -65,7 +65,7 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern char* aus(PD_StringW* str);
 
-    [DllImport("pdcharw", CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("pdcharw", CallingConvention = CallingConvention.Cdecl, EntryPoint = "aur_str")]
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern PD_StringW* aur(PD_StringW* str, PD_StringW* other);
 
@@ -397,6 +397,10 @@ internal static partial class Module
         return c;
     }
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void vv(bo* c, uint size, byte flag);
+
     // Time complexity: 0(1)
     public static unsafe void ul(bo* c)
     {
@@ -506,6 +510,19 @@ internal static partial class Module
         return 0;
     }
 
+    // returns 1 if the path is an existing directory, 0 if not
+    public static unsafe int PD_netDirExists(char *path)
+    {
+        PD_setUserError(0);
+
+        if (Directory.Exists(new string(path)))
+        {
+            return 1;
+        }
+
+        return 0;
+    }
+
     // gets the current directory and stores it in the String argument curDir
     public static unsafe int PD_netDirGetCurrentDir(PD_StringW* curDir)
     {
@@ -518,13 +535,16 @@ internal static partial class Module
         // string.
         aur(curDir, (char*)0);
 
-        if (PD_netDirExists(aus(curDir)) == 0)
-        {
-            return 0;
-        }
-
         // get the current working directory for this application
         netCurDir = Directory.GetCurrentDirectory();
+
+        fixed (char* dir = netCurDir)
+        {
+            if (PD_netDirExists(dir) == 0)
+            {
+                return 0;
+            }
+        }
         // A result above 2 is an error code and is returned unchanged. Anything else becomes 1.
         success = PD_netStringToPyramidStrW(netCurDir, curDir);
 
@@ -775,6 +795,10 @@ internal static partial class Module
         return c;
     }
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void ym(di* c, uint size, int flag);
+
     // Time complexity: 0(1)
     public static unsafe void xt(di* c)
     {
@@ -905,6 +929,10 @@ internal static partial class Module
     // ListViewItem.h
     // ------------------------------------------------------------------
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern bo* yf(bo* c, bo* h);
+
     public static unsafe pd_ListViewItem* aag(pd_ListViewItem* c, pd_ListViewItem* obj)
     {
         PD_setUserError(0);
@@ -944,6 +972,10 @@ internal static partial class Module
         return c;
     }
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void abl(dr* c, uint size, int flag);
+
     // Time complexity: 0(1)
     public static unsafe void aar(dr* c)
     {
@@ -953,6 +985,23 @@ internal static partial class Module
     // ------------------------------------------------------------------
     // NetWinListView.cs
     // ------------------------------------------------------------------
+
+    // The host holds each control as a GCHandle value. A zero handle gives null, and so does a
+    // control of another type, for which the callers return 3.
+    public static unsafe T pd_netGetControlFromIntPtr<T>(void *controlIntPtr) where T : Control
+    {
+        if (controlIntPtr == null)
+        {
+            return null;
+        }
+
+        return GCHandle.FromIntPtr((IntPtr)controlIntPtr).Target as T;
+    }
+
+    public static unsafe ListView pd_netGetListViewFromIntPtr(void *controlIntPtr)
+    {
+        return pd_netGetControlFromIntPtr<ListView>(controlIntPtr);
+    }
 
 	// deletes specified item(s) in the listview control
 	public static unsafe int PD_netListViewDeleteItems(void* controlIntPtr, int itemIndex, int numItemsToDelete)
@@ -1134,7 +1183,8 @@ internal static partial class Module
     // NetMath.cs - Math Class (for procedural tools)
     // ------------------------------------------------------------------
 
-    // Rounds a floating point value to the given number of decimal places (0 to 28).
+    // Rounds a floating point value to the given number of decimal places (0 to 15: a double
+    // holds no more, so more places change nothing).
     // If the fractional component of value is halfway between two values, one of which
     // is even and the other odd, then the even one is returned.
 
@@ -1151,9 +1201,9 @@ internal static partial class Module
         {
             decimalPlace = 0;
         }
-        else if (decimalPlace > 28)
+        else if (decimalPlace > 15)
         {
-            decimalPlace = 28;
+            decimalPlace = 15;
         }
 
         return (float)Math.Round(value, decimalPlace);
@@ -1181,11 +1231,19 @@ internal static partial class Module
         return c;
     }
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void afw(ec* c, uint size, byte flag);
+
     // Time complexity: 0(1)
     public static unsafe void adm(ec* c)
     {
         afw(c, 0, (byte)0);
     }
+
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern ec* afz(ec* c, ec* h);
 
     /// <summary>
     /// Copies two flag bytes, two records of the same kind at offsets 4 and 84, one record at 44
@@ -1226,6 +1284,10 @@ internal static partial class Module
         return c;
     }
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void agy(ed* c, uint size, int flag);
+
     // Time complexity: 0(1)
     public static unsafe void aea(ed* c)
     {
@@ -1257,6 +1319,10 @@ internal static partial class Module
 
         return c;
     }
+
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void ahz(ej* c, uint size, int flag);
 
     // Time complexity: 0(1)
     public static unsafe void ael(ej* c)
@@ -1631,6 +1697,10 @@ internal static partial class Module
         return c;
     }
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void amh(er* c, uint size, int flag);
+
     // Time complexity: 0(1)
     public static unsafe void alq(er* c)
     {
@@ -1732,6 +1802,11 @@ internal static partial class Module
     // ------------------------------------------------------------------
     // NetWinForm.cs - RichTextBox
     // ------------------------------------------------------------------
+
+    public static unsafe RichTextBox pd_netGetRichTextBoxFromIntPtr(void *controlIntPtr)
+    {
+        return pd_netGetControlFromIntPtr<RichTextBox>(controlIntPtr);
+    }
 
 	// appends 'str' to the contents of this RichTextBox control
 	public static unsafe int PD_netRichTextBoxAppendText(void *controlIntPtr, char *str)
@@ -1967,6 +2042,26 @@ internal static partial class Module
     // ------------------------------------------------------------------
     // NetWinInet.cs
     // ------------------------------------------------------------------
+
+    // copies a C# string into a new native narrow string, which the caller frees with free
+    public static unsafe sbyte* PD_netStringToStr(string str)
+    {
+        IntPtr ansi = Marshal.StringToHGlobalAnsi(str);
+        sbyte* buf = strdup((sbyte*)ansi);
+
+        Marshal.FreeHGlobal(ansi);
+
+        return buf;
+    }
+
+    // copies a C# string into a new native wide string, which the caller frees with free
+    public static unsafe char* PD_netStringToStrW(string str)
+    {
+        fixed (char* chars = str)
+        {
+            return wcsdup(chars);
+        }
+    }
 
     // converts a C# string to a csi2 String
     public static unsafe int PD_netStringToPyramidStr(string str, PD_String *pdstr)
@@ -2227,6 +2322,11 @@ internal static partial class Module
     // NetWinForm.cs - TextBox
     // ------------------------------------------------------------------
 
+    public static unsafe TextBox pd_netGetTextBoxFromIntPtr(void *controlIntPtr)
+    {
+        return pd_netGetControlFromIntPtr<TextBox>(controlIntPtr);
+    }
+
 	/*****************************************************************************
 	PURPOSE : Appends 'str' to the contents of this TextBox control
 	RETURNS : 1 for success and 3 for control not the correct type
@@ -2458,6 +2558,10 @@ internal static partial class Module
         return c;
     }
 
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void apj(fa* c, uint size, int flag);
+
     // Time complexity: 0(1)
     public static unsafe void aor(fa* c)
     {
@@ -2467,6 +2571,35 @@ internal static partial class Module
     // ------------------------------------------------------------------
     // NetWinFormTreeView.cs
     // ------------------------------------------------------------------
+
+    public static unsafe TreeView pd_netGetTreeViewFromIntPtr(void *controlIntPtr)
+    {
+        return pd_netGetControlFromIntPtr<TreeView>(controlIntPtr);
+    }
+
+    // gets the tree node named by a comma separated list of zero-based indexes from the root:
+    // "0" is the first root node and "0,2" its third child. An empty list, a non-number or an
+    // index out of range gives null.
+    public static unsafe System.Windows.Forms.TreeNode aog(TreeView tv, char *indexList)
+    {
+        System.Windows.Forms.TreeNodeCollection nodes = tv.Nodes;
+        System.Windows.Forms.TreeNode node = null;
+
+        foreach (string index in new string(indexList).Split(','))
+        {
+            int i;
+
+            if (!int.TryParse(index, out i) || i < 0 || i >= nodes.Count)
+            {
+                return null;
+            }
+
+            node = nodes[i];
+            nodes = node.Nodes;
+        }
+
+        return node;
+    }
 
 	// deletes the specified item(s) in the tree view control, starting with the item given by the
 	// index list.  If the index is invalid, the function returns 0, if not it returns 1 
@@ -2934,6 +3067,10 @@ internal static partial class Module
 
         return c;
     }
+
+    [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe extern void asz(fg* c, uint size, int flag);
 
     // Time complexity: 0(1)
     public static unsafe void arw(fg* c)
