@@ -545,6 +545,7 @@ internal static partial class Module
                 return 0;
             }
         }
+
         // A result above 2 is an error code and is returned unchanged. Anything else becomes 1.
         success = PD_netStringToPyramidStrW(netCurDir, curDir);
 
