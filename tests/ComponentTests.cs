@@ -11,6 +11,9 @@ public unsafe class ComponentTests
 
     static int PrintManagerHandle() => (int)GCHandle.ToIntPtr(GCHandle.Alloc(new pdwinui.PD_PrintMgr()));
 
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    static WeakReference Manager(int handle) => new WeakReference(GCHandle.FromIntPtr((IntPtr)handle).Target);
+
     // Runs the teardown and checks that it zeroed these (offset, length) runs and nothing else.
     static void AssertOnlyZeroed(Action<IntPtr> teardown, byte[] record, params (int offset, int length)[] zeroed)
     {
@@ -68,10 +71,14 @@ public unsafe class ComponentTests
     {
         byte* component = stackalloc byte[1020];
         *(int*)(component + 112) = PrintManagerHandle();
+        WeakReference manager = Manager(*(int*)(component + 112));
 
         Assert.Equal(1, Module.bmj((PD_CompPrint*)component));
         Assert.Equal(0, *(int*)(component + 112));
         Assert.Equal(1, Module.bmj((PD_CompPrint*)component));
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Assert.False(manager.IsAlive);
     }
 
     [Fact]

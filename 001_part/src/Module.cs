@@ -846,8 +846,8 @@ internal partial class Module
 
 	/// <summary>
 	/// Releases the print manager reference held by this component. The slot at offset 112 holds a
-	/// GCHandle value packed into 4 bytes, and 0 means no handle is held. After the slot is zeroed,
-	/// a second call finds 0, does nothing and still returns 1.
+	/// GCHandle value packed into 4 bytes, and 0 means no handle is held. The handle is freed and
+	/// the slot zeroed, so a second call finds 0, does nothing and still returns 1.
 	/// </summary>
 	public static unsafe int bmj(PD_CompPrint* h)
 	{
@@ -870,6 +870,7 @@ internal partial class Module
 			// The `as` cast yields null rather than throwing when the target is not a PD_PrintMgr.
 			// Either way, the result is discarded.
 			_ = gCHandle.Target as pdwinui.PD_PrintMgr;
+			gCHandle.Free();
 			*(int*)((IntPtr)h + 112L) = 0;
 		}
 		return 1;
