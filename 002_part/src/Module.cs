@@ -2832,6 +2832,12 @@ internal static partial class Module
 
 	    // get the tree node based upon the list of indexes
         System.Windows.Forms.TreeNode node = aog(tv, indexList);
+
+        if (node == null)
+        {
+            return 0;
+        }
+
         tv.SelectedNode = node;
         tv.Refresh();
 
