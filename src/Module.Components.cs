@@ -58,21 +58,21 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// The formula component's own cleanup: clears its state byte at 108, which ass reports.
+	/// The formula component's own cleanup: clears its state byte at 108, which getState reports.
 	/// </summary>
-	public static unsafe void asp(PD_CompFormula* h)
+	public static unsafe void cleanup(PD_CompFormula* h)
 	{
 		*(byte*)((IntPtr)h + 108L) = 0;
 	}
 
 	/// <summary>
-	/// Tears down a formula component. The component's own cleanup (asp) runs first, while its
+	/// Tears down a formula component. The component's own cleanup runs first, while its
 	/// ports are still alive. The ports are then torn down in reverse order of their offsets:
 	/// public-object port, then process port, then data port.
 	/// </summary>
-	public static unsafe void arm(PD_CompFormula* h)
+	public static unsafe void destroy(PD_CompFormula* h)
 	{
-		asp(h);
+		cleanup(h);
 		// For formula components the ports lie at 180, 392 and 644. The data port spans 212 bytes
 		// and the process port 252 bytes: 392 − 180 = 212 and 644 − 392 = 252.
 		bwa((PD_PubObjPort*)((IntPtr)h + 644));
@@ -134,7 +134,7 @@ internal partial class Module
 	/// Clears the user error before reading the byte at 108. A caller checking the error afterwards
 	/// does not see a stale value from an earlier call.
 	/// </summary>
-	public static unsafe byte ass(PD_CompFormula* h)
+	public static unsafe byte getState(PD_CompFormula* h)
 	{
 		PD_setUserError(0);
 		return *(byte*)((IntPtr)h + 108L);
@@ -147,7 +147,7 @@ internal partial class Module
 	/// Fills the public interface structure with three 4-byte entries at offsets 0, 4 and 8, and
 	/// always reports success with 1.
 	/// </summary>
-	public static unsafe int atf(PD_PubInterface* iStruct)
+	public static unsafe int getFormulaInterface(PD_PubInterface* iStruct)
 	{
 		PD_setUserError(0);
 		*(int*)iStruct = tn;
@@ -157,16 +157,16 @@ internal partial class Module
 	}
 
 	// The formula component's name. Its value is hidden by the code, so none is given here.
-	public static unsafe sbyte* pn;
+	public static unsafe sbyte* formulaName;
 
 	/// <summary>
 	/// Returns the component's shared name string. The pointer refers to a static, so callers must
 	/// not free it.
 	/// </summary>
-	public static unsafe sbyte* atj()
+	public static unsafe sbyte* getFormulaName()
 	{
 		PD_setUserError(0);
-		return pn;
+		return formulaName;
 	}
 
 	/// <summary>
@@ -399,10 +399,10 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// End of program for the database access component: clears its state byte at 108, which bau
-	/// reports.
+	/// End of program for the database access component: clears its state byte at 108, which
+	/// getState reports.
 	/// </summary>
-	public static unsafe void baq(PD_CompDbAccess* h)
+	public static unsafe void endProgram(PD_CompDbAccess* h)
 	{
 		*(byte*)((IntPtr)h + 108L) = 0;
 	}
@@ -410,18 +410,18 @@ internal partial class Module
 	/// <summary>
 	/// The database access component's own cleanup does what the end of the program does.
 	/// </summary>
-	public static unsafe void ban(PD_CompDbAccess* h)
+	public static unsafe void cleanup(PD_CompDbAccess* h)
 	{
-		baq(h);
+		endProgram(h);
 	}
 
 	/// <summary>
 	/// Tears down a database access component in the same order as the other components: own
 	/// cleanup first, then ports from the highest offset down.
 	/// </summary>
-	public static unsafe void bag(PD_CompDbAccess* h)
+	public static unsafe void destroy(PD_CompDbAccess* h)
 	{
-		ban(h);
+		cleanup(h);
 		// The ports here lie at 304, 516 and 768. The gaps are again 212 and 252 bytes, so the
 		// port block keeps the same shape, shifted by this component's larger header.
 		bwa((PD_PubObjPort*)((IntPtr)h + 768L));
@@ -429,7 +429,7 @@ internal partial class Module
 		bvy((PD_DataPort*)((IntPtr)h + 304L));
 	}
 
-	public static unsafe byte bau(PD_CompDbAccess* h)
+	public static unsafe byte getState(PD_CompDbAccess* h)
 	{
 		PD_setUserError(0);
 		return *(byte*)((IntPtr)h + 108L);
@@ -461,7 +461,7 @@ internal partial class Module
 	/// process-component handler always runs first, and any result above 2 is passed straight back
 	/// without looking at the message text.
 	/// </summary>
-	public static unsafe int bbc(PD_CompDbAccess* h, PD_PublicObjMesg* pubMesg)
+	public static unsafe int handleMessage(PD_CompDbAccess* h, PD_PublicObjMesg* pubMesg)
 	{
 		PD_setUserError(0);
 		// The base handler must see every message before the checks below. Its result is what gets
@@ -476,20 +476,20 @@ internal partial class Module
 		// comparisons.
 		if (PD_strsEqual(byf((PD_String*)pubMesg), *(sbyte**)__imp_PD_PUB_OBJ_MESG_INIT_POBJ, 0) != 0)
 		{
-			// Init, start-program and end-program all lead to the same baq call and return 1. They
-			// replace the base handler's result, which is dropped whenever that result is 2 or
+			// Init, start-program and end-program all lead to the same endProgram call and return 1.
+			// They replace the base handler's result, which is dropped whenever that result is 2 or
 			// less.
-			baq(h);
+			endProgram(h);
 			return 1;
 		}
 		if (PD_strsEqual(byf((PD_String*)pubMesg), *(sbyte**)__imp_PD_PUB_OBJ_MESG_START_PROGRAM, 0) != 0)
 		{
-			baq(h);
+			endProgram(h);
 			return 1;
 		}
 		if (PD_strsEqual(byf((PD_String*)pubMesg), *(sbyte**)__imp_PD_PUB_OBJ_MESG_END_PROGRAM, 0) != 0)
 		{
-			baq(h);
+			endProgram(h);
 			return 1;
 		}
 		// Any other message returns the base handler's result unchanged.
@@ -499,9 +499,9 @@ internal partial class Module
 	// The database access interface entries and name. Their values are hidden by the code, so none
 	// is given here.
 	public static int aeo, adb, ade;
-	public static unsafe sbyte* aaz;
+	public static unsafe sbyte* dbAccessName;
 
-	public static unsafe int bbf(PD_PubInterface* iStruct)
+	public static unsafe int getDbAccessInterface(PD_PubInterface* iStruct)
 	{
 		PD_setUserError(0);
 		*(int*)iStruct = aeo;
@@ -510,10 +510,10 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe sbyte* bbj()
+	public static unsafe sbyte* getDbAccessName()
 	{
 		PD_setUserError(0);
-		return aaz;
+		return dbAccessName;
 	}
 
 	public static unsafe hu* bbm(hu* h, hu* i)
@@ -825,18 +825,18 @@ internal partial class Module
 	/// <summary>
 	/// The print component's own cleanup: releases its print manager.
 	/// </summary>
-	public static unsafe void bmf(PD_CompPrint* h)
+	public static unsafe void cleanup(PD_CompPrint* h)
 	{
-		bmj(h);
+		releasePrintMgr(h);
 	}
 
 	/// <summary>
 	/// Tears down a print component. Its own cleanup runs before the ports it may still use are
 	/// destroyed.
 	/// </summary>
-	public static unsafe void blz(PD_CompPrint* h)
+	public static unsafe void destroy(PD_CompPrint* h)
 	{
-		bmf(h);
+		cleanup(h);
 		// Ports at 120, 332 and 584, with the same 212- and 252-byte spacing as the other
 		// components.
 		bwa((PD_PubObjPort*)((IntPtr)h + 584L));
@@ -849,7 +849,7 @@ internal partial class Module
 	/// GCHandle value packed into 4 bytes, and 0 means no handle is held. The handle is freed and
 	/// the slot zeroed, so a second call finds 0, does nothing and still returns 1.
 	/// </summary>
-	public static unsafe int bmj(PD_CompPrint* h)
+	public static unsafe int releasePrintMgr(PD_CompPrint* h)
 	{
 		PD_setUserError(0);
 		nint num = default(nint);
@@ -876,7 +876,7 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe byte bmk(PD_CompPrint* h)
+	public static unsafe byte getState(PD_CompPrint* h)
 	{
 		PD_setUserError(0);
 		return *(byte*)((IntPtr)h + 108L);
@@ -885,9 +885,9 @@ internal partial class Module
 	// The print interface entries and name. Their values are hidden by the code, so none is given
 	// here.
 	public static int aim, aii, aik;
-	public static unsafe sbyte* ahk;
+	public static unsafe sbyte* printName;
 
-	public static unsafe int bmv(PD_PubInterface* iStruct)
+	public static unsafe int getPrintInterface(PD_PubInterface* iStruct)
 	{
 		PD_setUserError(0);
 		*(int*)iStruct = aim;
@@ -896,17 +896,17 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe sbyte* bmz()
+	public static unsafe sbyte* getPrintName()
 	{
 		PD_setUserError(0);
-		return ahk;
+		return printName;
 	}
 
 	/// <summary>
 	/// Tears down a start component. The native start cleanup runs first, then the ports at 580,
 	/// 328 and 116 from highest to lowest.
 	/// </summary>
-	public static unsafe void bnh(PD_CompStart* h)
+	public static unsafe void destroy(PD_CompStart* h)
 	{
 		bzk(h);
 		bwa((PD_PubObjPort*)((IntPtr)h + 580L));
@@ -926,7 +926,7 @@ internal partial class Module
 		bos(h, 256u, 0, 0);
 	}
 
-	public static unsafe byte bnr(PD_CompFunc* h)
+	public static unsafe byte getState(PD_CompFunc* h)
 	{
 		PD_setUserError(0);
 		return *(byte*)((IntPtr)h + 96L);
@@ -934,20 +934,20 @@ internal partial class Module
 
 	// The function components' step-execute flag, interface entries and name. Their values are
 	// hidden by the code, so none is given here.
-	public static byte ajy;
+	public static byte funcStepExecute;
 	public static int aly, akz, ala;
-	public static unsafe sbyte* akd;
+	public static unsafe sbyte* funcName;
 
 	/// <summary>
 	/// Sets the process-wide step-execute flag. Every function component reads the same static, so
 	/// the change is not per instance.
 	/// </summary>
-	public static void bnu(byte stepExecute)
+	public static void setStepExecute(byte stepExecute)
 	{
-		ajy = stepExecute;
+		funcStepExecute = stepExecute;
 	}
 
-	public static unsafe int boj(PD_PubInterface* iStruct)
+	public static unsafe int getFuncInterface(PD_PubInterface* iStruct)
 	{
 		PD_setUserError(0);
 		*(int*)iStruct = aly;
@@ -956,10 +956,10 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe sbyte* bon()
+	public static unsafe sbyte* getFuncName()
 	{
 		PD_setUserError(0);
-		return akd;
+		return funcName;
 	}
 
 	/// <summary>
@@ -1196,7 +1196,7 @@ internal partial class Module
 	/// Builds an empty registration token. The int at 0 and the int at 4 start at zero, as do the
 	/// flag bytes at 8 and 9. The wide string at 12 is set from a null pointer.
 	/// </summary>
-	public static unsafe void bvf(CompAppIntRegTok* h)
+	public static unsafe void construct(CompAppIntRegTok* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -1212,7 +1212,7 @@ internal partial class Module
 	/// Copy-assignment for the registration token. It returns h in every case so calls can be
 	/// chained.
 	/// </summary>
-	public static unsafe CompAppIntRegTok* bvh(CompAppIntRegTok* h, CompAppIntRegTok* obj)
+	public static unsafe CompAppIntRegTok* assign(CompAppIntRegTok* h, CompAppIntRegTok* obj)
 	{
 		PD_setUserError(0);
 		// Self-assignment returns early. This keeps the string and key-input members from being
@@ -1237,7 +1237,7 @@ internal partial class Module
 	/// Equality for registration tokens. The same address counts as equal without comparing any
 	/// fields.
 	/// </summary>
-	public static unsafe byte bvi(CompAppIntRegTok* h, CompAppIntRegTok* obj)
+	public static unsafe byte equals(CompAppIntRegTok* h, CompAppIntRegTok* obj)
 	{
 		PD_setUserError(0);
 		if (h == obj)
@@ -1263,7 +1263,7 @@ internal partial class Module
 	/// pointer of the string at 12 into offset 28. Call this after anything that moves the token or
 	/// replaces its string, or the slots keep referring to the old address or buffer.
 	/// </summary>
-	public static unsafe void bvj(CompAppIntRegTok* h)
+	public static unsafe void updateRefs(CompAppIntRegTok* h)
 	{
 		*(int*)((IntPtr)h + 24L) = (int)h;
 		*(int*)((IntPtr)h + 28L) = (int)aus((PD_StringW*)((IntPtr)h + 12L));
@@ -1392,7 +1392,7 @@ internal partial class Module
 
 	/// <summary>
 	/// The third argument selects the comparison mode, and a nonzero return means the strings are
-	/// equal. bbc relies on that.
+	/// equal. handleMessage relies on that.
 	/// </summary>
 	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
