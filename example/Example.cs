@@ -37,7 +37,7 @@ internal static unsafe class Example
 
         Console.WriteLine("3.14159 rounded to 2 places: " + Module.PD_netMathRound(3.14159f, 2));
 
-        Module.ua(&result);
+        Module.clear(&result);
         textBoxHandle.Free();
         treeViewHandle.Free();
     }

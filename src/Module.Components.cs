@@ -11,13 +11,13 @@ internal partial class Module
 	/// Copy-assignment that transfers only the int at offset 4. The destination's first 4 bytes are
 	/// kept, so these two objects must already agree on that leading field.
 	/// </summary>
-	public static unsafe bm* aqn(bm* h, bm* i)
+	public static unsafe bm* assign(bm* h, bm* i)
 	{
 		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
 		return h;
 	}
 
-	public static unsafe bn* aqp(bn* h, bn* i)
+	public static unsafe bn* assign(bn* h, bn* i)
 	{
 		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
 		return h;
@@ -31,18 +31,18 @@ internal partial class Module
 	/// Delegates with both trailing arguments zero. Other members in this class use the same
 	/// pattern, each with its own native routine.
 	/// </summary>
-	public unsafe static void aqw(br* h)
+	public unsafe static void clear(br* h)
 	{
 		auu(h, 0, 0);
 	}
 
-	public static unsafe bs* aqz(bs* h, bs* i)
+	public static unsafe bs* assign(bs* h, bs* i)
 	{
 		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
 		return h;
 	}
 
-	public static unsafe bt* arb(bt* h, bt* i)
+	public static unsafe bt* assign(bt* h, bt* i)
 	{
 		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
 		return h;
@@ -52,7 +52,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void avv(bx* p0, uint p1, int p2);
 
-	public static unsafe void arj(bx* h)
+	public static unsafe void clear(bx* h)
 	{
 		avv(h, 0u, 0);
 	}
@@ -114,7 +114,7 @@ internal partial class Module
 	/// Copy-assignment that copies nothing. The destination is returned unchanged, so no state
 	/// passes from i to h.
 	/// </summary>
-	public static unsafe PD_BaseReporter* arn(PD_BaseReporter* h, PD_BaseReporter* i)
+	public static unsafe PD_BaseReporter* assign(PD_BaseReporter* h, PD_BaseReporter* i)
 	{
 		return h;
 	}
@@ -123,7 +123,7 @@ internal partial class Module
 	/// Copies the flag byte at 4 and the int at 8. Bytes 5 to 7 and the leading 4 bytes of the
 	/// destination are kept.
 	/// </summary>
-	public static unsafe PD_Reporter* aro(PD_Reporter* h, PD_Reporter* i)
+	public static unsafe PD_Reporter* assign(PD_Reporter* h, PD_Reporter* i)
 	{
 		*(sbyte*)((IntPtr)h + 4L) = *(sbyte*)((IntPtr)i + 4L);
 		*(int*)((IntPtr)h + 8L) = *(int*)((IntPtr)i + 8L);
@@ -173,12 +173,12 @@ internal partial class Module
 	/// Returns the count at offset 4, reinterpreted from int to uint. A negative stored value comes
 	/// back as a large unsigned number.
 	/// </summary>
-	public static unsafe uint atx(bm* h)
+	public static unsafe uint count(bm* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
 
-	public static unsafe uint auh(bs* h)
+	public static unsafe uint count(bs* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
@@ -193,7 +193,7 @@ internal partial class Module
 	/// whatever the count at 12 holds. When the flag is set, it returns 1 only if the int at 12 is
 	/// zero.
 	/// </summary>
-	public static unsafe byte ave(br* h)
+	public static unsafe byte isEmpty(br* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -209,7 +209,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	public static unsafe byte awh(bx* h)
+	public static unsafe byte isEmpty(bx* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -252,7 +252,7 @@ internal partial class Module
 	/// Stores an index and a pointer into the first two 4-byte slots. The pointer is narrowed to
 	/// int, so this layout holds a full address only where pointers are 4 bytes wide.
 	/// </summary>
-	public static unsafe void axu(bo* h, uint i, PD_FormulaNode** p)
+	public static unsafe void set(bo* h, uint i, PD_FormulaNode** p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -279,7 +279,7 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe void ayd(bu* h, uint i, PD_FormulaNode* p)
+	public static unsafe void set(bu* h, uint i, PD_FormulaNode* p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -304,7 +304,7 @@ internal partial class Module
 	/// start at 0.
 	/// </summary>
 	[SpecialName]
-	public static unsafe bo* ayh(bo* h)
+	public static unsafe bo* construct(bo* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -323,7 +323,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe bu* ayl(bu* h)
+	public static unsafe bu* construct(bu* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -331,13 +331,13 @@ internal partial class Module
 		return h;
 	}
 
-	public static unsafe ga* azh(ga* h, ga* i)
+	public static unsafe ga* assign(ga* h, ga* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
-	public static unsafe gb* azj(gb* h, gb* i)
+	public static unsafe gb* assign(gb* h, gb* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
@@ -347,7 +347,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bed(gf* p0, uint p1, int p2);
 
-	public unsafe static void azq(gf* h)
+	public unsafe static void clear(gf* h)
 	{
 		bed(h, 0, 0);
 	}
@@ -364,7 +364,7 @@ internal partial class Module
 	/// Copy-assignment for the database read callback structure. The two leading flag bytes are
 	/// copied directly.
 	/// </summary>
-	public static unsafe PD_DbReadCBStruct* azt(PD_DbReadCBStruct* h, PD_DbReadCBStruct* i)
+	public static unsafe PD_DbReadCBStruct* assign(PD_DbReadCBStruct* h, PD_DbReadCBStruct* i)
 	{
 		*(sbyte*)h = *(sbyte*)i;
 		*(sbyte*)((IntPtr)h + 1L) = *(sbyte*)((IntPtr)i + 1L);
@@ -377,13 +377,13 @@ internal partial class Module
 		return h;
 	}
 
-	public static unsafe gg* azu(gg* h, gg* i)
+	public static unsafe gg* assign(gg* h, gg* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
-	public static unsafe gh* azw(gh* h, gh* i)
+	public static unsafe gh* assign(gh* h, gh* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
@@ -393,7 +393,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bff(gl* p0, uint p1, int p2);
 
-	public unsafe static void bad(gl* h)
+	public unsafe static void clear(gl* h)
 	{
 		bff(h, 0, 0);
 	}
@@ -516,13 +516,13 @@ internal partial class Module
 		return dbAccessName;
 	}
 
-	public static unsafe hu* bbm(hu* h, hu* i)
+	public static unsafe hu* assign(hu* h, hu* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
-	public static unsafe hv* bbo(hv* h, hv* i)
+	public static unsafe hv* assign(hv* h, hv* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
@@ -532,18 +532,18 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bgm(ho* p0, uint p1, int p2);
 
-	public unsafe static void bbv(ho* h)
+	public unsafe static void clear(ho* h)
 	{
 		bgm(h, 0, 0);
 	}
 
-	public static unsafe hz* bbx(hz* h, hz* i)
+	public static unsafe hz* assign(hz* h, hz* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
-	public static unsafe ia* bbz(ia* h, ia* i)
+	public static unsafe ia* assign(ia* h, ia* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
@@ -553,27 +553,27 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bhn(hi* p0, uint p1, int p2);
 
-	public unsafe static void bcg(hi* h)
+	public unsafe static void clear(hi* h)
 	{
 		bhn(h, 0, 0);
 	}
 
-	public static unsafe uint bda(gg* h)
+	public static unsafe uint count(gg* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
 
-	public static unsafe uint bdu(hz* h)
+	public static unsafe uint count(hz* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
 
-	public static unsafe uint bdv(ga* h)
+	public static unsafe uint count(ga* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
 
-	public static unsafe uint bdw(hu* h)
+	public static unsafe uint count(hu* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
@@ -583,7 +583,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	public static unsafe byte beo(gf* h)
+	public static unsafe byte isEmpty(gf* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -598,7 +598,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	public static unsafe byte bfr(gl* h)
+	public static unsafe byte isEmpty(gl* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -613,7 +613,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	public static unsafe byte bgw(ho* h)
+	public static unsafe byte isEmpty(ho* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -628,7 +628,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	public static unsafe byte bhz(hi* h)
+	public static unsafe byte isEmpty(hi* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -659,7 +659,7 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe void bjg(gc* h, uint i, int* p)
+	public static unsafe void set(gc* h, uint i, int* p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -686,7 +686,7 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe void bjt(gi* h, uint i, hi* p)
+	public static unsafe void set(gi* h, uint i, hi* p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -713,7 +713,7 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe void bkf(hw* h, uint i, hn* p)
+	public static unsafe void set(hw* h, uint i, hn* p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -740,7 +740,7 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe void bkk(ib* h, uint i, PD_DbField* p)
+	public static unsafe void set(ib* h, uint i, PD_DbField* p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -757,7 +757,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe gc* bkm(gc* h)
+	public static unsafe gc* construct(gc* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -776,7 +776,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe gi* bkq(gi* h)
+	public static unsafe gi* construct(gi* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -785,7 +785,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe ib* bkt(ib* h)
+	public static unsafe ib* construct(ib* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -804,7 +804,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe hw* bkx(hw* h)
+	public static unsafe hw* construct(hw* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -921,7 +921,7 @@ internal partial class Module
 	/// <summary>
 	/// Passes 256 as the first numeric argument, with the other two zero.
 	/// </summary>
-	public unsafe static void bnl(iz* h)
+	public unsafe static void clear(iz* h)
 	{
 		bos(h, 256u, 0, 0);
 	}
@@ -973,13 +973,13 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe jd* bow(jd* h, jd* i)
+	public static unsafe jd* assign(jd* h, jd* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
-	public static unsafe je* boy(je* h, je* i)
+	public static unsafe je* assign(je* h, je* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
@@ -989,29 +989,29 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void bqt(ji* p0, uint p1, int p2);
 
-	public unsafe static void bpf(ji* h)
+	public unsafe static void clear(ji* h)
 	{
 		bqt(h, 0, 0);
 	}
 
-	public static unsafe jj* bph(jj* h, jj* i)
+	public static unsafe jj* assign(jj* h, jj* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
-	public static unsafe jk* bpj(jk* h, jk* i)
+	public static unsafe jk* assign(jk* h, jk* i)
 	{
 		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
-	public static unsafe uint bqk(jj* h)
+	public static unsafe uint count(jj* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
 
-	public static unsafe uint bql(jd* h)
+	public static unsafe uint count(jd* h)
 	{
 		return (uint)(*(int*)((IntPtr)h + 4L));
 	}
@@ -1021,7 +1021,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	public static unsafe byte brd(ji* h)
+	public static unsafe byte isEmpty(ji* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -1036,7 +1036,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 28L);
 	}
 
-	public static unsafe byte bsi(jb* h)
+	public static unsafe byte isEmpty(jb* h)
 	{
 		PD_setUserError(0);
 		if (*(sbyte*)((IntPtr)h + 20L) == 0)
@@ -1054,7 +1054,7 @@ internal partial class Module
 	/// Copies the byte at 4, hands the 24-byte member at 8 to its own assignment routine, then
 	/// copies the ints at 32 and 36. The member at 8 ends where the int at 32 begins.
 	/// </summary>
-	public static unsafe jo* bsy(jo* h, jo* i)
+	public static unsafe jo* assign(jo* h, jo* i)
 	{
 		*(sbyte*)((IntPtr)h + 4L) = *(sbyte*)((IntPtr)i + 4L);
 		bsw((jc*)((IntPtr)h + 8L), (jc*)((IntPtr)i + 8L));
@@ -1097,7 +1097,7 @@ internal partial class Module
 		return 1;
 	}
 
-	public static unsafe void btv(jf* h, uint i, jb* p)
+	public static unsafe void set(jf* h, uint i, jb* p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -1139,7 +1139,7 @@ internal partial class Module
 		return *(byte*)((IntPtr)h + 4L);
 	}
 
-	public static unsafe void buf(jl* h, uint i, jc* p)
+	public static unsafe void set(jl* h, uint i, jc* p)
 	{
 		*(int*)h = (int)i;
 		*(int*)((IntPtr)h + 4L) = (int)p;
@@ -1156,7 +1156,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe jf* buj(jf* h)
+	public static unsafe jf* construct(jf* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;
@@ -1175,7 +1175,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe jl* bul(jl* h)
+	public static unsafe jl* construct(jl* h)
 	{
 		*(int*)h = 0;
 		*(int*)((IntPtr)h + 4L) = 0;

@@ -309,13 +309,13 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe PD_PyramidClass* tt(PD_PyramidClass* c, PD_PyramidClass* h)
+    public static unsafe PD_PyramidClass* assign(PD_PyramidClass* c, PD_PyramidClass* h)
     {
         return c;
     }
 
     // Time complexity: 0(1)
-    public static unsafe void tw(PD_Memory* c)
+    public static unsafe void clear(PD_Memory* c)
     {
         // Passes a size of 0, which empties the memory block.
         auo(c, 0);
@@ -325,7 +325,7 @@ internal static partial class Module
     // OStream.h
     // ------------------------------------------------------------------
 
-    public static unsafe PD_OStream* tx(PD_OStream* c, PD_OStream* h)
+    public static unsafe PD_OStream* assign(PD_OStream* c, PD_OStream* h)
     {
         *((byte*)c + 4) = *((byte*)h + 4);
         *(int*)((byte*)c + 8) = *(int*)((byte*)h + 8);
@@ -338,7 +338,7 @@ internal static partial class Module
     // Persistable.h
     // ------------------------------------------------------------------
         
-    public static unsafe PD_Persistable* ty(PD_Persistable* c, PD_Persistable* h)
+    public static unsafe PD_Persistable* assign(PD_Persistable* c, PD_Persistable* h)
     {
         return c;
     }
@@ -353,7 +353,7 @@ internal static partial class Module
     public static unsafe extern PD_String* aup(PD_String* str, sbyte* buf);
 
     // Time complexity: 0(1)
-    public static unsafe void tz(PD_String* c)
+    public static unsafe void clear(PD_String* c)
     {
         // Assigning a null buffer empties the string.
         aup(c, (sbyte*)0);
@@ -369,7 +369,7 @@ internal static partial class Module
     public static unsafe extern PD_StringW* auq(PD_StringW* str, char* buf);
 
     // Time complexity: 0(1)
-    public static unsafe void ua(PD_StringW* c)
+    public static unsafe void clear(PD_StringW* c)
     {
         // Assigning a null buffer empties the wide string.
         auq(c, (char*)0);
@@ -379,7 +379,7 @@ internal static partial class Module
     // BaseReporter.h
     // ------------------------------------------------------------------
 
-    public static unsafe bp* ud(bp* c, bp* h)
+    public static unsafe bp* assign(bp* c, bp* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -390,7 +390,7 @@ internal static partial class Module
     // Reporter.h
     // ------------------------------------------------------------------
 
-    public static unsafe bq* uf(bq* c, bq* h)
+    public static unsafe bq* assign(bq* c, bq* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -402,7 +402,7 @@ internal static partial class Module
     public static unsafe extern void vv(bo* c, uint size, byte flag);
 
     // Time complexity: 0(1)
-    public static unsafe void ul(bo* c)
+    public static unsafe void clear(bo* c)
     {
         vv(c, 0, (byte)0);
     }
@@ -410,7 +410,7 @@ internal static partial class Module
     /// <summary>
     /// Returns the 32-bit value at offset 4, read as unsigned.
     /// </summary>
-    public static unsafe uint uv(bp* c)
+    public static unsafe uint count(bp* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
@@ -420,7 +420,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     // assigns the values from entry to this
-    public static unsafe PD_FileBinrecTblEntry* vc(PD_FileBinrecTblEntry* c, PD_FileBinrecTblEntry* entry)
+    public static unsafe PD_FileBinrecTblEntry* assign(PD_FileBinrecTblEntry* c, PD_FileBinrecTblEntry* entry)
     {
         if (c == entry)
         {
@@ -434,7 +434,7 @@ internal static partial class Module
     }
 
     // returns 1 if this equals obj, 0 if not
-    public static unsafe byte vd(PD_FileBinrecTblEntry* c, PD_FileBinrecTblEntry* entry)
+    public static unsafe byte equals(PD_FileBinrecTblEntry* c, PD_FileBinrecTblEntry* entry)
     {
         if (c == entry)
         {
@@ -452,7 +452,7 @@ internal static partial class Module
     // Reporter.h
     // ------------------------------------------------------------------
 
-    public static unsafe PD_BaseReporter* ve(PD_BaseReporter* c, PD_BaseReporter* h)
+    public static unsafe PD_BaseReporter* copy(PD_BaseReporter* c, PD_BaseReporter* h)
     {
         return c;
     }
@@ -460,7 +460,7 @@ internal static partial class Module
     /// <summary>
     /// Copies the byte at 4 and the value at 8. Bytes 0 to 3 of the target stay unchanged.
     /// </summary>
-    public static unsafe PD_Reporter* vf(PD_Reporter* c, PD_Reporter* h)
+    public static unsafe PD_Reporter* copy(PD_Reporter* c, PD_Reporter* h)
     {
         *((byte*)c + 4) = *((byte*)h + 4);
         *(int*)((byte*)c + 8) = *(int*)((byte*)h + 8);
@@ -647,7 +647,7 @@ internal static partial class Module
     // Vector.h
     // ------------------------------------------------------------------
     
-    public static unsafe void vm(PD_VectorArr* c)
+    public static unsafe void clear(PD_VectorArr* c)
     {
         // Resizes the vector to 0 elements.
         avc(c, 0);
@@ -658,7 +658,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     // Time complexity: 0(1)
-    public static unsafe void vn(PD_Matrix* c)
+    public static unsafe void clear(PD_Matrix* c)
     {
         // Resets the matrix to a 4 by 4 shape.
         avd(c, 4, 4);
@@ -679,7 +679,7 @@ internal static partial class Module
 
     // checks to see if this PD_DbDataTypeAry has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte wf(bo* c)
+    public static unsafe byte isEmpty(bo* c)
     {
         // The array counts as empty when the byte at 20 is zero or the 32-bit count at 12 is zero.
         // Either condition alone is enough.
@@ -736,7 +736,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     // sets the number of this callback and the string that is being reported on
-    public static unsafe void xc(br* c, uint i, PD_StringW* p)
+    public static unsafe void set(br* c, uint i, PD_StringW* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -765,7 +765,7 @@ internal static partial class Module
     // constructor, sets the first three members to 0
     // Time complexity: 0(1)
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe br* xe(br* c)
+    public static unsafe br* construct(br* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -778,7 +778,7 @@ internal static partial class Module
     // DoubleWChar.h - Types Specification (base types)
     // ------------------------------------------------------------------
 
-    public static unsafe dj* xk(dj* c, dj* h)
+    public static unsafe dj* assign(dj* c, dj* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -789,7 +789,7 @@ internal static partial class Module
     // DMSOFTINFINI4 - Type Library Information
     // ------------------------------------------------------------------
 
-    public static unsafe dk* xm(dk* c, dk* h)
+    public static unsafe dk* assign(dk* c, dk* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -801,12 +801,12 @@ internal static partial class Module
     public static unsafe extern void ym(di* c, uint size, int flag);
 
     // Time complexity: 0(1)
-    public static unsafe void xt(di* c)
+    public static unsafe void clear(di* c)
     {
         ym(c, 0 , 0);
     }
 
-    public static unsafe uint ye(dj* c)
+    public static unsafe uint count(dj* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
@@ -818,7 +818,7 @@ internal static partial class Module
 
     // checks to see if this array has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte yw(di* c)
+    public static unsafe byte isEmpty(di* c)
     {
         PD_setUserError(0);
 
@@ -860,7 +860,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe void zt(dl* c, uint i, bo* p)
+    public static unsafe void set(dl* c, uint i, bo* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -883,7 +883,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dl* zv(dl* c)
+    public static unsafe dl* construct(dl* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -934,7 +934,7 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern bo* yf(bo* c, bo* h);
 
-    public static unsafe pd_ListViewItem* aag(pd_ListViewItem* c, pd_ListViewItem* obj)
+    public static unsafe pd_ListViewItem* assign(pd_ListViewItem* c, pd_ListViewItem* obj)
     {
         PD_setUserError(0);
 
@@ -955,7 +955,7 @@ internal static partial class Module
     // ListViewItemAry.cs
     // ------------------------------------------------------------------
 
-    public static unsafe ds* aai(ds* c, ds* h)
+    public static unsafe ds* assign(ds* c, ds* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -966,7 +966,7 @@ internal static partial class Module
     // ListViewItemCollection.cs
     // ------------------------------------------------------------------
 
-    public static unsafe dt* aak(dt* c, dt* h)
+    public static unsafe dt* assign(dt* c, dt* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -978,7 +978,7 @@ internal static partial class Module
     public static unsafe extern void abl(dr* c, uint size, int flag);
 
     // Time complexity: 0(1)
-    public static unsafe void aar(dr* c)
+    public static unsafe void clear(dr* c)
     {
         abl(c, 0, 0);
     }
@@ -1086,7 +1086,7 @@ internal static partial class Module
     // ListViewItemAry.cs
     // ------------------------------------------------------------------
 
-    public static unsafe uint abf(ds* c)
+    public static unsafe uint count(ds* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
@@ -1098,7 +1098,7 @@ internal static partial class Module
 
     // checks to see if this array has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte abv(dr* c)
+    public static unsafe byte isEmpty(dr* c)
     {
         PD_setUserError(0);
 
@@ -1148,7 +1148,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe void acs(du* c, uint i, pd_ListViewItem* p)
+    public static unsafe void set(du* c, uint i, pd_ListViewItem* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -1171,7 +1171,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe du* acu(du* c)
+    public static unsafe du* construct(du* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -1214,7 +1214,7 @@ internal static partial class Module
     // DataBase.h
     // ------------------------------------------------------------------
 
-    public static unsafe dx* adc(dx* c, dx* h)
+    public static unsafe dx* assign(dx* c, dx* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -1225,7 +1225,7 @@ internal static partial class Module
     // DbConnAry.h
     // ------------------------------------------------------------------
 
-    public static unsafe dy* adf(dy* c, dy* h)
+    public static unsafe dy* assign(dy* c, dy* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -1237,7 +1237,7 @@ internal static partial class Module
     public static unsafe extern void afw(ec* c, uint size, byte flag);
 
     // Time complexity: 0(1)
-    public static unsafe void adm(ec* c)
+    public static unsafe void clear(ec* c)
     {
         afw(c, 0, (byte)0);
     }
@@ -1250,7 +1250,7 @@ internal static partial class Module
     /// Copies two flag bytes, two records of the same kind at offsets 4 and 84, one record at 44
     /// and a 32-bit value at 124. The slots must keep these offsets for the copy to stay complete.
     /// </summary>
-    public static unsafe PD_DbReadCBStruct* adp(PD_DbReadCBStruct* c, PD_DbReadCBStruct* h)
+    public static unsafe PD_DbReadCBStruct* copy(PD_DbReadCBStruct* c, PD_DbReadCBStruct* h)
     {
         *(byte*)c = *(byte*)h;
         *((byte*)c + 1) = *((byte*)h + 1);
@@ -1267,7 +1267,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
     // DbQueryAry.h
     // ------------------------------------------------------------------
-    public static unsafe ee* adr(ee* c, ee* h)
+    public static unsafe ee* assign(ee* c, ee* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -1278,7 +1278,7 @@ internal static partial class Module
     // DbQueryAryColumn.h
     // ------------------------------------------------------------------
 
-    public static unsafe ef* adt(ef* c, ef* h)
+    public static unsafe ef* assign(ef* c, ef* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -1290,7 +1290,7 @@ internal static partial class Module
     public static unsafe extern void agy(ed* c, uint size, int flag);
 
     // Time complexity: 0(1)
-    public static unsafe void aea(ed* c)
+    public static unsafe void clear(ed* c)
     {
         agy(c, 0, 0);
     }
@@ -1303,7 +1303,7 @@ internal static partial class Module
     // PD_DbQuery callbacks
     // ------------------------------------------------------------------------
 
-    public static unsafe ek* aec(ek* c, ek* h)
+    public static unsafe ek* assign(ek* c, ek* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -1314,7 +1314,7 @@ internal static partial class Module
     // PD_DbQuery
     // ------------------------------------------------------------------------
 
-    public static unsafe el* aee(el* c, el* h)
+    public static unsafe el* assign(el* c, el* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -1326,22 +1326,22 @@ internal static partial class Module
     public static unsafe extern void ahz(ej* c, uint size, int flag);
 
     // Time complexity: 0(1)
-    public static unsafe void ael(ej* c)
+    public static unsafe void clear(ej* c)
     {
         ahz(c, 0, 0);
     }
 
-    public static unsafe uint aff(ee* c)
+    public static unsafe uint count(ee* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
     
-    public static unsafe uint afp(ek* c)
+    public static unsafe uint count(ek* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
 
-    public static unsafe uint afq(dx* c)
+    public static unsafe uint count(dx* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
@@ -1353,7 +1353,7 @@ internal static partial class Module
 
     // checks to see if this PD_DbConnAry has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte agh(ec* c)
+    public static unsafe byte isEmpty(ec* c)
     {
         PD_setUserError(0);
 
@@ -1376,7 +1376,7 @@ internal static partial class Module
 
     // checks to see if this array has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte ahi(ed* c)
+    public static unsafe byte isEmpty(ed* c)
     {
         PD_setUserError(0);
 
@@ -1399,7 +1399,7 @@ internal static partial class Module
 
     // checks to see if this PD_DbQueryAry has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte aij(ej* c)
+    public static unsafe byte isEmpty(ej* c)
     {
         PD_setUserError(0);
 
@@ -1449,7 +1449,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe void ajm(dz* c, uint i, int* p)
+    public static unsafe void set(dz* c, uint i, int* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -1493,7 +1493,7 @@ internal static partial class Module
     // DbQueryArrCallBack.h
     // ------------------------------------------------------------------
 
-    public static unsafe void ajv(eg* c, uint i, PD_DbDataType* p)
+    public static unsafe void set(eg* c, uint i, PD_DbDataType* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -1529,7 +1529,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe void ake(em* c, uint i, PD_DbField* p)
+    public static unsafe void set(em* c, uint i, PD_DbField* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -1552,7 +1552,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dz* akg(dz* c)
+    public static unsafe dz* construct(dz* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -1578,7 +1578,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe eg* akk(eg* c)
+    public static unsafe eg* construct(eg* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -1604,7 +1604,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe em* ako(em* c)
+    public static unsafe em* construct(em* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -1617,9 +1617,9 @@ internal static partial class Module
     // NetSWinForm.cs - Process Entry Map
     // ------------------------------------------------------------------
 
-    public static unsafe void alb(PD_ProcessEntryMap* c)
+    public static unsafe void clear(PD_ProcessEntryMap* c)
     {
-        // Resets every field that alc copies, so a cleared entry compares equal to another cleared
+        // Resets every field that assign copies, so a cleared entry compares equal to another cleared
         // one.
         aur((PD_StringW*)c, (char*)0);
         *(int*)((byte*)c + 12) = 0;
@@ -1639,7 +1639,7 @@ internal static partial class Module
     /// 32-bit values at 12 and from 52 to 72. Self-assignment returns early so no string is
     /// assigned onto itself.
     /// </summary>
-    public static unsafe PD_ProcessEntryMap* alc(PD_ProcessEntryMap* c, PD_ProcessEntryMap* obj)
+    public static unsafe PD_ProcessEntryMap* assign(PD_ProcessEntryMap* c, PD_ProcessEntryMap* obj)
     {
         PD_setUserError(0);
 
@@ -1664,7 +1664,7 @@ internal static partial class Module
     }
 
     // returns 1 if this equals obj, 0 if not
-    public static unsafe byte ald(PD_ProcessEntryMap* c, PD_ProcessEntryMap* obj)
+    public static unsafe byte equals(PD_ProcessEntryMap* c, PD_ProcessEntryMap* obj)
     {
         PD_setUserError(0);
 
@@ -1684,14 +1684,14 @@ internal static partial class Module
     // NetSWinFormProcessEntryMapAry.h
     // ------------------------------------------------------------------
 
-	public static unsafe es* alh(es* c, es* h)
+	public static unsafe es* assign(es* c, es* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
         return c;
     }
 
-	public static unsafe et* alj(et* c, et* h)
+	public static unsafe et* assign(et* c, et* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -1703,7 +1703,7 @@ internal static partial class Module
     public static unsafe extern void amh(er* c, uint size, int flag);
 
     // Time complexity: 0(1)
-    public static unsafe void alq(er* c)
+    public static unsafe void clear(er* c)
     {
         amh(c, 0, 0);
     }
@@ -1712,7 +1712,7 @@ internal static partial class Module
     // NetSWinFormProcessEntryMapAryCollection.h
     // ------------------------------------------------------------------
 
-    public static unsafe uint amb(es* c)
+    public static unsafe uint count(es* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
@@ -1722,7 +1722,7 @@ internal static partial class Module
         return *((byte*)c + 28);
     }
 
-    public static unsafe byte amr(er* c)
+    public static unsafe byte isEmpty(er* c)
     {
         PD_setUserError(0);
 
@@ -1768,7 +1768,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe void anp(eu* c, uint i, PD_ProcessEntryMap* p)
+    public static unsafe void set(eu* c, uint i, PD_ProcessEntryMap* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -1791,7 +1791,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe eu* anr(eu* c)
+    public static unsafe eu* construct(eu* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -2145,7 +2145,7 @@ internal static partial class Module
     /// <summary>
     /// Returns the target unchanged. This callback record has nothing to copy.
     /// </summary>
-    public static unsafe PD_WinAppTravCallback* anz(PD_WinAppTravCallback* c, PD_WinAppTravCallback* h)
+    public static unsafe PD_WinAppTravCallback* assign(PD_WinAppTravCallback* c, PD_WinAppTravCallback* h)
     {
         return c;
     }
@@ -2541,7 +2541,7 @@ internal static partial class Module
     // NetWinFormTV.cs - TreeNodeAry
     // ------------------------------------------------------------------
 
-    public static unsafe fb* aoi(fb* c, fb* h)
+    public static unsafe fb* assign(fb* c, fb* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -2552,7 +2552,7 @@ internal static partial class Module
     // NetWinFormTVTreeNodeCollection.h
     // ------------------------------------------------------------------
 
-    public static unsafe fc* aok(fc* c, fc* h)
+    public static unsafe fc* assign(fc* c, fc* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -2564,7 +2564,7 @@ internal static partial class Module
     public static unsafe extern void apj(fa* c, uint size, int flag);
 
     // Time complexity: 0(1)
-    public static unsafe void aor(fa* c)
+    public static unsafe void clear(fa* c)
     {
         apj(c, 0, 0);
     }
@@ -2848,7 +2848,7 @@ internal static partial class Module
     // NetWinFormTV.cs
     // ------------------------------------------------------------------
 
-    public static unsafe uint apd(fb* c)
+    public static unsafe uint count(fb* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
@@ -2860,7 +2860,7 @@ internal static partial class Module
 
     // checks to see if this TreeNodeAry has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte apt(fa* c)
+    public static unsafe byte isEmpty(fa* c)
     {
         PD_setUserError(0);
 
@@ -2910,7 +2910,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe void aqq(fd* c, uint i, int* p)
+    public static unsafe void set(fd* c, uint i, int* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -2933,7 +2933,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fd* aqs(fd* c)
+    public static unsafe fd* construct(fd* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;
@@ -3010,7 +3010,7 @@ internal static partial class Module
 
 	public static unsafe byte are(PD_NetWebFTP* c)
 	{
-        // Reads the byte at offset 4. arf and arg ignore this byte.
+        // Reads the byte at offset 4. assign and equals ignore this byte.
         PD_setUserError(0);
 
 		return *((byte*)c + 4);
@@ -3020,7 +3020,7 @@ internal static partial class Module
     // FTP.h
     // ------------------------------------------------------------------
 
-    public static unsafe PD_NetWebFTP* arf(PD_NetWebFTP* c, PD_NetWebFTP* obj)
+    public static unsafe PD_NetWebFTP* assign(PD_NetWebFTP* c, PD_NetWebFTP* obj)
     {
         PD_setUserError(0);
 
@@ -3037,7 +3037,7 @@ internal static partial class Module
     }
 
     // returns 1 if this equals obj, 0 if not
-    public static unsafe byte arg(PD_NetWebFTP* c, PD_NetWebFTP* obj)
+    public static unsafe byte equals(PD_NetWebFTP* c, PD_NetWebFTP* obj)
     {
         PD_setUserError(0);
 
@@ -3057,7 +3057,7 @@ internal static partial class Module
     // NetWinSys.cs - FtpFiles.cs
     // ------------------------------------------------------------------
 
-    public static unsafe fh* arm(fh* c, fh* h)
+    public static unsafe fh* assign(fh* c, fh* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -3068,7 +3068,7 @@ internal static partial class Module
     // FtpFilesAry.cs
     // ------------------------------------------------------------------
 
-    public static unsafe fi* aro(fi* c, fi* h)
+    public static unsafe fi* assign(fi* c, fi* h)
     {
         *(int*)((byte*)c + 4) = *(int*)((byte*)h + 4);
 
@@ -3080,7 +3080,7 @@ internal static partial class Module
     public static unsafe extern void asz(fg* c, uint size, int flag);
 
     // Time complexity: 0(1)
-    public static unsafe void arw(fg* c)
+    public static unsafe void clear(fg* c)
     {
         asz(c, 0, 0);
     }
@@ -3089,7 +3089,7 @@ internal static partial class Module
     // FtpFileAryCollection.cs
     // ------------------------------------------------------------------
 
-    public static unsafe uint ast(fh* c)
+    public static unsafe uint count(fh* c)
     {
         return (uint)*(int*)((byte*)c + 4);
     }
@@ -3101,7 +3101,7 @@ internal static partial class Module
 
     // checks to see if this FtpFilesAry has no elements, returns true if empty, false if
     // it's not empty
-    public static unsafe byte atj(fg* c)
+    public static unsafe byte isEmpty(fg* c)
     {
         PD_setUserError(0);
 
@@ -3151,7 +3151,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static unsafe void aug(fj* c, uint i, PD_FileDescriptor* p)
+    public static unsafe void set(fj* c, uint i, PD_FileDescriptor* p)
     {
         *(int*)c = (int)i;
         *(void**)((byte*)c + 4) = p;
@@ -3174,7 +3174,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fj* aui(fj* c)
+    public static unsafe fj* construct(fj* c)
     {
         *(int*)c = 0;
         *(int*)((byte*)c + 4) = 0;

@@ -43,7 +43,7 @@ public unsafe class ComponentTests
         Module.avp(&message, text);
         *((byte*)component + 108) = 1;
         int result = Module.handleMessage(component, (PD_PublicObjMesg*)&message);
-        Module.tz(&message);
+        Module.clear(&message);
         return result;
     }
 

@@ -25,23 +25,23 @@ public unsafe class ContainerTests
     // Each container type: its clear (none for jb), its empty check and its flag at 28.
     static readonly (Action<IntPtr> clear, Func<IntPtr, byte> isEmpty, Func<IntPtr, byte> flag)[] Types =
     {
-        (c => Module.aqw((br*)c), c => Module.ave((br*)c), c => Module.auw((br*)c)),
-        (c => Module.arj((bx*)c), c => Module.awh((bx*)c), c => Module.avx((bx*)c)),
-        (c => Module.azq((gf*)c), c => Module.beo((gf*)c), c => Module.bef((gf*)c)),
-        (c => Module.bad((gl*)c), c => Module.bfr((gl*)c), c => Module.bfh((gl*)c)),
-        (c => Module.bbv((ho*)c), c => Module.bgw((ho*)c), c => Module.bgo((ho*)c)),
-        (c => Module.bcg((hi*)c), c => Module.bhz((hi*)c), c => Module.bhp((hi*)c)),
-        (c => Module.bpf((ji*)c), c => Module.brd((ji*)c), c => Module.bqv((ji*)c)),
-        (null, c => Module.bsi((jb*)c), c => Module.brw((jb*)c)),
-        (c => Module.ul((bo*)c), c => Module.wf((bo*)c), c => Module.vx((bo*)c)),
-        (c => Module.xt((di*)c), c => Module.yw((di*)c), c => Module.yo((di*)c)),
-        (c => Module.aar((dr*)c), c => Module.abv((dr*)c), c => Module.abn((dr*)c)),
-        (c => Module.adm((ec*)c), c => Module.agh((ec*)c), c => Module.afy((ec*)c)),
-        (c => Module.aea((ed*)c), c => Module.ahi((ed*)c), c => Module.aha((ed*)c)),
-        (c => Module.ael((ej*)c), c => Module.aij((ej*)c), c => Module.aib((ej*)c)),
-        (c => Module.alq((er*)c), c => Module.amr((er*)c), c => Module.amj((er*)c)),
-        (c => Module.aor((fa*)c), c => Module.apt((fa*)c), c => Module.apl((fa*)c)),
-        (c => Module.arw((fg*)c), c => Module.atj((fg*)c), c => Module.atb((fg*)c)),
+        (c => Module.clear((br*)c), c => Module.isEmpty((br*)c), c => Module.auw((br*)c)),
+        (c => Module.clear((bx*)c), c => Module.isEmpty((bx*)c), c => Module.avx((bx*)c)),
+        (c => Module.clear((gf*)c), c => Module.isEmpty((gf*)c), c => Module.bef((gf*)c)),
+        (c => Module.clear((gl*)c), c => Module.isEmpty((gl*)c), c => Module.bfh((gl*)c)),
+        (c => Module.clear((ho*)c), c => Module.isEmpty((ho*)c), c => Module.bgo((ho*)c)),
+        (c => Module.clear((hi*)c), c => Module.isEmpty((hi*)c), c => Module.bhp((hi*)c)),
+        (c => Module.clear((ji*)c), c => Module.isEmpty((ji*)c), c => Module.bqv((ji*)c)),
+        (null, c => Module.isEmpty((jb*)c), c => Module.brw((jb*)c)),
+        (c => Module.clear((bo*)c), c => Module.isEmpty((bo*)c), c => Module.vx((bo*)c)),
+        (c => Module.clear((di*)c), c => Module.isEmpty((di*)c), c => Module.yo((di*)c)),
+        (c => Module.clear((dr*)c), c => Module.isEmpty((dr*)c), c => Module.abn((dr*)c)),
+        (c => Module.clear((ec*)c), c => Module.isEmpty((ec*)c), c => Module.afy((ec*)c)),
+        (c => Module.clear((ed*)c), c => Module.isEmpty((ed*)c), c => Module.aha((ed*)c)),
+        (c => Module.clear((ej*)c), c => Module.isEmpty((ej*)c), c => Module.aib((ej*)c)),
+        (c => Module.clear((er*)c), c => Module.isEmpty((er*)c), c => Module.amj((er*)c)),
+        (c => Module.clear((fa*)c), c => Module.isEmpty((fa*)c), c => Module.apl((fa*)c)),
+        (c => Module.clear((fg*)c), c => Module.isEmpty((fg*)c), c => Module.atb((fg*)c)),
     };
 
     [Fact]
@@ -58,9 +58,9 @@ public unsafe class ContainerTests
         }
 
         IntPtr sized = Container(0);
-        Module.bnl((iz*)sized);
+        Module.clear((iz*)sized);
         Assert.Equal(256, *(int*)(sized + 12));
-        Assert.Equal(0, Module.ave((br*)sized));
+        Assert.Equal(0, Module.isEmpty((br*)sized));
     }
 
     [Fact]
@@ -157,23 +157,23 @@ public unsafe class ContainerTests
     // keeps it whole.
     static readonly (Action<IntPtr> construct, Action<IntPtr, uint, IntPtr> set, bool narrow)[] Callbacks =
     {
-        (c => Module.ayh((bo*)c), (c, i, p) => Module.axu((bo*)c, i, (PD_FormulaNode**)p), true),
-        (c => Module.ayl((bu*)c), (c, i, p) => Module.ayd((bu*)c, i, (PD_FormulaNode*)p), true),
-        (c => Module.bkm((gc*)c), (c, i, p) => Module.bjg((gc*)c, i, (int*)p), true),
-        (c => Module.bkq((gi*)c), (c, i, p) => Module.bjt((gi*)c, i, (hi*)p), true),
-        (c => Module.bkx((hw*)c), (c, i, p) => Module.bkf((hw*)c, i, (hn*)p), true),
-        (c => Module.bkt((ib*)c), (c, i, p) => Module.bkk((ib*)c, i, (PD_DbField*)p), true),
-        (c => Module.buj((jf*)c), (c, i, p) => Module.btv((jf*)c, i, (jb*)p), true),
-        (c => Module.bul((jl*)c), (c, i, p) => Module.buf((jl*)c, i, (jc*)p), true),
-        (c => Module.xe((br*)c), (c, i, p) => Module.xc((br*)c, i, (PD_StringW*)p), false),
-        (c => Module.zv((dl*)c), (c, i, p) => Module.zt((dl*)c, i, (bo*)p), false),
-        (c => Module.acu((du*)c), (c, i, p) => Module.acs((du*)c, i, (pd_ListViewItem*)p), false),
-        (c => Module.akg((dz*)c), (c, i, p) => Module.ajm((dz*)c, i, (int*)p), false),
-        (c => Module.akk((eg*)c), (c, i, p) => Module.ajv((eg*)c, i, (PD_DbDataType*)p), false),
-        (c => Module.ako((em*)c), (c, i, p) => Module.ake((em*)c, i, (PD_DbField*)p), false),
-        (c => Module.anr((eu*)c), (c, i, p) => Module.anp((eu*)c, i, (PD_ProcessEntryMap*)p), false),
-        (c => Module.aqs((fd*)c), (c, i, p) => Module.aqq((fd*)c, i, (int*)p), false),
-        (c => Module.aui((fj*)c), (c, i, p) => Module.aug((fj*)c, i, (PD_FileDescriptor*)p), false),
+        (c => Module.construct((bo*)c), (c, i, p) => Module.set((bo*)c, i, (PD_FormulaNode**)p), true),
+        (c => Module.construct((bu*)c), (c, i, p) => Module.set((bu*)c, i, (PD_FormulaNode*)p), true),
+        (c => Module.construct((gc*)c), (c, i, p) => Module.set((gc*)c, i, (int*)p), true),
+        (c => Module.construct((gi*)c), (c, i, p) => Module.set((gi*)c, i, (hi*)p), true),
+        (c => Module.construct((hw*)c), (c, i, p) => Module.set((hw*)c, i, (hn*)p), true),
+        (c => Module.construct((ib*)c), (c, i, p) => Module.set((ib*)c, i, (PD_DbField*)p), true),
+        (c => Module.construct((jf*)c), (c, i, p) => Module.set((jf*)c, i, (jb*)p), true),
+        (c => Module.construct((jl*)c), (c, i, p) => Module.set((jl*)c, i, (jc*)p), true),
+        (c => Module.construct((br*)c), (c, i, p) => Module.set((br*)c, i, (PD_StringW*)p), false),
+        (c => Module.construct((dl*)c), (c, i, p) => Module.set((dl*)c, i, (bo*)p), false),
+        (c => Module.construct((du*)c), (c, i, p) => Module.set((du*)c, i, (pd_ListViewItem*)p), false),
+        (c => Module.construct((dz*)c), (c, i, p) => Module.set((dz*)c, i, (int*)p), false),
+        (c => Module.construct((eg*)c), (c, i, p) => Module.set((eg*)c, i, (PD_DbDataType*)p), false),
+        (c => Module.construct((em*)c), (c, i, p) => Module.set((em*)c, i, (PD_DbField*)p), false),
+        (c => Module.construct((eu*)c), (c, i, p) => Module.set((eu*)c, i, (PD_ProcessEntryMap*)p), false),
+        (c => Module.construct((fd*)c), (c, i, p) => Module.set((fd*)c, i, (int*)p), false),
+        (c => Module.construct((fj*)c), (c, i, p) => Module.set((fj*)c, i, (PD_FileDescriptor*)p), false),
     };
 
     [Fact]
@@ -197,32 +197,32 @@ public unsafe class ContainerTests
     // Every type's copy of the count at 4, and its read where it has one, in both parts.
     static readonly Func<IntPtr, IntPtr, IntPtr>[] CountCopies =
     {
-        (h, i) => (IntPtr)Module.aqn((bm*)h, (bm*)i), (h, i) => (IntPtr)Module.aqp((bn*)h, (bn*)i),
-        (h, i) => (IntPtr)Module.aqz((bs*)h, (bs*)i), (h, i) => (IntPtr)Module.arb((bt*)h, (bt*)i),
-        (h, i) => (IntPtr)Module.azh((ga*)h, (ga*)i), (h, i) => (IntPtr)Module.azj((gb*)h, (gb*)i),
-        (h, i) => (IntPtr)Module.azu((gg*)h, (gg*)i), (h, i) => (IntPtr)Module.azw((gh*)h, (gh*)i),
-        (h, i) => (IntPtr)Module.bbm((hu*)h, (hu*)i), (h, i) => (IntPtr)Module.bbo((hv*)h, (hv*)i),
-        (h, i) => (IntPtr)Module.bbx((hz*)h, (hz*)i), (h, i) => (IntPtr)Module.bbz((ia*)h, (ia*)i),
-        (h, i) => (IntPtr)Module.bow((jd*)h, (jd*)i), (h, i) => (IntPtr)Module.boy((je*)h, (je*)i),
-        (h, i) => (IntPtr)Module.bph((jj*)h, (jj*)i), (h, i) => (IntPtr)Module.bpj((jk*)h, (jk*)i),
-        (h, i) => (IntPtr)Module.ud((bp*)h, (bp*)i), (h, i) => (IntPtr)Module.uf((bq*)h, (bq*)i),
-        (h, i) => (IntPtr)Module.xk((dj*)h, (dj*)i), (h, i) => (IntPtr)Module.xm((dk*)h, (dk*)i),
-        (h, i) => (IntPtr)Module.aai((ds*)h, (ds*)i), (h, i) => (IntPtr)Module.aak((dt*)h, (dt*)i),
-        (h, i) => (IntPtr)Module.adc((dx*)h, (dx*)i), (h, i) => (IntPtr)Module.adf((dy*)h, (dy*)i),
-        (h, i) => (IntPtr)Module.adr((ee*)h, (ee*)i), (h, i) => (IntPtr)Module.adt((ef*)h, (ef*)i),
-        (h, i) => (IntPtr)Module.aec((ek*)h, (ek*)i), (h, i) => (IntPtr)Module.aee((el*)h, (el*)i),
-        (h, i) => (IntPtr)Module.alh((es*)h, (es*)i), (h, i) => (IntPtr)Module.alj((et*)h, (et*)i),
-        (h, i) => (IntPtr)Module.aoi((fb*)h, (fb*)i), (h, i) => (IntPtr)Module.aok((fc*)h, (fc*)i),
-        (h, i) => (IntPtr)Module.arm((fh*)h, (fh*)i), (h, i) => (IntPtr)Module.aro((fi*)h, (fi*)i),
+        (h, i) => (IntPtr)Module.assign((bm*)h, (bm*)i), (h, i) => (IntPtr)Module.assign((bn*)h, (bn*)i),
+        (h, i) => (IntPtr)Module.assign((bs*)h, (bs*)i), (h, i) => (IntPtr)Module.assign((bt*)h, (bt*)i),
+        (h, i) => (IntPtr)Module.assign((ga*)h, (ga*)i), (h, i) => (IntPtr)Module.assign((gb*)h, (gb*)i),
+        (h, i) => (IntPtr)Module.assign((gg*)h, (gg*)i), (h, i) => (IntPtr)Module.assign((gh*)h, (gh*)i),
+        (h, i) => (IntPtr)Module.assign((hu*)h, (hu*)i), (h, i) => (IntPtr)Module.assign((hv*)h, (hv*)i),
+        (h, i) => (IntPtr)Module.assign((hz*)h, (hz*)i), (h, i) => (IntPtr)Module.assign((ia*)h, (ia*)i),
+        (h, i) => (IntPtr)Module.assign((jd*)h, (jd*)i), (h, i) => (IntPtr)Module.assign((je*)h, (je*)i),
+        (h, i) => (IntPtr)Module.assign((jj*)h, (jj*)i), (h, i) => (IntPtr)Module.assign((jk*)h, (jk*)i),
+        (h, i) => (IntPtr)Module.assign((bp*)h, (bp*)i), (h, i) => (IntPtr)Module.assign((bq*)h, (bq*)i),
+        (h, i) => (IntPtr)Module.assign((dj*)h, (dj*)i), (h, i) => (IntPtr)Module.assign((dk*)h, (dk*)i),
+        (h, i) => (IntPtr)Module.assign((ds*)h, (ds*)i), (h, i) => (IntPtr)Module.assign((dt*)h, (dt*)i),
+        (h, i) => (IntPtr)Module.assign((dx*)h, (dx*)i), (h, i) => (IntPtr)Module.assign((dy*)h, (dy*)i),
+        (h, i) => (IntPtr)Module.assign((ee*)h, (ee*)i), (h, i) => (IntPtr)Module.assign((ef*)h, (ef*)i),
+        (h, i) => (IntPtr)Module.assign((ek*)h, (ek*)i), (h, i) => (IntPtr)Module.assign((el*)h, (el*)i),
+        (h, i) => (IntPtr)Module.assign((es*)h, (es*)i), (h, i) => (IntPtr)Module.assign((et*)h, (et*)i),
+        (h, i) => (IntPtr)Module.assign((fb*)h, (fb*)i), (h, i) => (IntPtr)Module.assign((fc*)h, (fc*)i),
+        (h, i) => (IntPtr)Module.assign((fh*)h, (fh*)i), (h, i) => (IntPtr)Module.assign((fi*)h, (fi*)i),
     };
 
     static readonly Func<IntPtr, uint>[] CountReads =
     {
-        c => Module.atx((bm*)c), c => Module.auh((bs*)c), c => Module.bda((gg*)c), c => Module.bdu((hz*)c),
-        c => Module.bdv((ga*)c), c => Module.bdw((hu*)c), c => Module.bqk((jj*)c), c => Module.bql((jd*)c),
-        c => Module.uv((bp*)c), c => Module.ye((dj*)c), c => Module.abf((ds*)c), c => Module.aff((ee*)c),
-        c => Module.afp((ek*)c), c => Module.afq((dx*)c), c => Module.amb((es*)c), c => Module.apd((fb*)c),
-        c => Module.ast((fh*)c),
+        c => Module.count((bm*)c), c => Module.count((bs*)c), c => Module.count((gg*)c), c => Module.count((hz*)c),
+        c => Module.count((ga*)c), c => Module.count((hu*)c), c => Module.count((jj*)c), c => Module.count((jd*)c),
+        c => Module.count((bp*)c), c => Module.count((dj*)c), c => Module.count((ds*)c), c => Module.count((ee*)c),
+        c => Module.count((ek*)c), c => Module.count((dx*)c), c => Module.count((es*)c), c => Module.count((fb*)c),
+        c => Module.count((fh*)c),
     };
 
     [Fact]

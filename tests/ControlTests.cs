@@ -96,7 +96,7 @@ public unsafe class ControlTests
         Assert.Equal("Documents" + tree.PathSeparator + "Receipts", Read(&text));
         Assert.Equal(1, Module.PD_netTreeViewDeleteItems(h, W("0,1"), 1));
         Assert.Equal(new[] { "Letters", "Taxes" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-        Module.ua(&text);
+        Module.clear(&text);
     }
 
     [Fact]

@@ -21,22 +21,22 @@ public unsafe class RecordTests
             *(int*)(source + at) = at;
         PD_ProcessEntryMap* s = (PD_ProcessEntryMap*)source, t = (PD_ProcessEntryMap*)target;
 
-        Assert.Equal(0, Module.ald(t, s));
-        Assert.True(Module.alc(t, s) == t);
-        Assert.Equal(1, Module.ald(t, s));
+        Assert.Equal(0, Module.equals(t, s));
+        Assert.True(Module.assign(t, s) == t);
+        Assert.Equal(1, Module.equals(t, s));
         Assert.Equal("text 28", Text(target + 28));
         Assert.NotEqual(*(IntPtr*)(source + 28), *(IntPtr*)(target + 28));
-        Assert.True(Module.alc(t, t) == t);
-        Assert.Equal(1, Module.ald(t, s));
+        Assert.True(Module.assign(t, t) == t);
+        Assert.Equal(1, Module.equals(t, s));
 
         *(int*)(target + 72) = 0;
-        Assert.Equal(0, Module.ald(t, s));
-        Module.alc(t, s);
+        Assert.Equal(0, Module.equals(t, s));
+        Module.assign(t, s);
         Set(target + 40, "changed");
-        Assert.Equal(0, Module.ald(t, s));
+        Assert.Equal(0, Module.equals(t, s));
 
-        Module.alb(t);
-        Assert.Equal(1, Module.ald(t, (PD_ProcessEntryMap*)other));
+        Module.clear(t);
+        Assert.Equal(1, Module.equals(t, (PD_ProcessEntryMap*)other));
     }
 
     // Runs the copy from a record of 0x22 bytes onto one of 0x11 bytes, and checks that it returns
@@ -61,17 +61,17 @@ public unsafe class RecordTests
     [Fact]
     public void RecordCopiesCopyTheirOwnFieldsOnly()
     {
-        AssertCopies((h, i) => (IntPtr)Module.arn((PD_BaseReporter*)h, (PD_BaseReporter*)i));
-        AssertCopies((h, i) => (IntPtr)Module.ve((PD_BaseReporter*)h, (PD_BaseReporter*)i));
-        AssertCopies((h, i) => (IntPtr)Module.tt((PD_PyramidClass*)h, (PD_PyramidClass*)i));
-        AssertCopies((h, i) => (IntPtr)Module.ty((PD_Persistable*)h, (PD_Persistable*)i));
-        AssertCopies((h, i) => (IntPtr)Module.anz((PD_WinAppTravCallback*)h, (PD_WinAppTravCallback*)i));
-        AssertCopies((h, i) => (IntPtr)Module.aro((PD_Reporter*)h, (PD_Reporter*)i), (4, 1), (8, 4));
-        AssertCopies((h, i) => (IntPtr)Module.vf((PD_Reporter*)h, (PD_Reporter*)i), (4, 1), (8, 4));
-        AssertCopies((h, i) => (IntPtr)Module.tx((PD_OStream*)h, (PD_OStream*)i), (4, 1), (8, 8));
-        AssertCopies((h, i) => (IntPtr)Module.vc((PD_FileBinrecTblEntry*)h, (PD_FileBinrecTblEntry*)i), (0, 8));
-        AssertCopies((h, i) => (IntPtr)Module.arf((PD_NetWebFTP*)h, (PD_NetWebFTP*)i), (8, 9));
-        AssertCopies((h, i) => (IntPtr)Module.bsy((jo*)h, (jo*)i), (4, 1), (12, 28));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_BaseReporter*)h, (PD_BaseReporter*)i));
+        AssertCopies((h, i) => (IntPtr)Module.copy((PD_BaseReporter*)h, (PD_BaseReporter*)i));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_PyramidClass*)h, (PD_PyramidClass*)i));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_Persistable*)h, (PD_Persistable*)i));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_WinAppTravCallback*)h, (PD_WinAppTravCallback*)i));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_Reporter*)h, (PD_Reporter*)i), (4, 1), (8, 4));
+        AssertCopies((h, i) => (IntPtr)Module.copy((PD_Reporter*)h, (PD_Reporter*)i), (4, 1), (8, 4));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_OStream*)h, (PD_OStream*)i), (4, 1), (8, 8));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_FileBinrecTblEntry*)h, (PD_FileBinrecTblEntry*)i), (0, 8));
+        AssertCopies((h, i) => (IntPtr)Module.assign((PD_NetWebFTP*)h, (PD_NetWebFTP*)i), (8, 9));
+        AssertCopies((h, i) => (IntPtr)Module.assign((jo*)h, (jo*)i), (4, 1), (12, 28));
         Assert.Equal(1, Module.ts(null));
     }
 
@@ -80,18 +80,18 @@ public unsafe class RecordTests
     {
         IntPtr a = Zeroed(20), b = Zeroed(20);
         *(int*)(a + 4) = 1;
-        Assert.Equal(0, Module.vd((PD_FileBinrecTblEntry*)a, (PD_FileBinrecTblEntry*)b));
-        Assert.Equal(1, Module.vd((PD_FileBinrecTblEntry*)a, (PD_FileBinrecTblEntry*)a));
-        Module.vc((PD_FileBinrecTblEntry*)b, (PD_FileBinrecTblEntry*)a);
-        Assert.Equal(1, Module.vd((PD_FileBinrecTblEntry*)a, (PD_FileBinrecTblEntry*)b));
+        Assert.Equal(0, Module.equals((PD_FileBinrecTblEntry*)a, (PD_FileBinrecTblEntry*)b));
+        Assert.Equal(1, Module.equals((PD_FileBinrecTblEntry*)a, (PD_FileBinrecTblEntry*)a));
+        Module.assign((PD_FileBinrecTblEntry*)b, (PD_FileBinrecTblEntry*)a);
+        Assert.Equal(1, Module.equals((PD_FileBinrecTblEntry*)a, (PD_FileBinrecTblEntry*)b));
 
         IntPtr c = Zeroed(20), d = Zeroed(20);
         *(byte*)(c + 4) = 1;
         Assert.Equal(1, Module.are((PD_NetWebFTP*)c));
-        Assert.Equal(1, Module.arg((PD_NetWebFTP*)c, (PD_NetWebFTP*)d));
+        Assert.Equal(1, Module.equals((PD_NetWebFTP*)c, (PD_NetWebFTP*)d));
         *(byte*)(c + 16) = 1;
-        Assert.Equal(0, Module.arg((PD_NetWebFTP*)c, (PD_NetWebFTP*)d));
-        Assert.True(Module.arf((PD_NetWebFTP*)c, (PD_NetWebFTP*)c) == (PD_NetWebFTP*)c);
+        Assert.Equal(0, Module.equals((PD_NetWebFTP*)c, (PD_NetWebFTP*)d));
+        Assert.True(Module.assign((PD_NetWebFTP*)c, (PD_NetWebFTP*)c) == (PD_NetWebFTP*)c);
     }
 
     // The record's flags, int and containers, with each container's elements in place of its
@@ -110,7 +110,7 @@ public unsafe class RecordTests
     [Fact]
     public void DbReadCBStructCopiesDuplicateTheContainers()
     {
-        IntPtr source = Zeroed(128), byAzt = Zeroed(128), byAdp = Zeroed(128);
+        IntPtr source = Zeroed(128), byAssign = Zeroed(128), byCopy = Zeroed(128);
         *(byte*)source = 1;
         *(byte*)(source + 1) = 2;
         *(int*)(source + 124) = 99;
@@ -124,13 +124,13 @@ public unsafe class RecordTests
             count++;
         }
 
-        Module.azt((PD_DbReadCBStruct*)byAzt, (PD_DbReadCBStruct*)source);
-        Module.adp((PD_DbReadCBStruct*)byAdp, (PD_DbReadCBStruct*)source);
+        Module.assign((PD_DbReadCBStruct*)byAssign, (PD_DbReadCBStruct*)source);
+        Module.copy((PD_DbReadCBStruct*)byCopy, (PD_DbReadCBStruct*)source);
 
-        Assert.Equal(Contents(source), Contents(byAzt));
-        Assert.Equal(Contents(source), Contents(byAdp));
+        Assert.Equal(Contents(source), Contents(byAssign));
+        Assert.Equal(Contents(source), Contents(byCopy));
         foreach (int at in new[] { 4, 44, 84 })
-            Assert.NotEqual(*(IntPtr*)(source + at), *(IntPtr*)(byAzt + at));
+            Assert.NotEqual(*(IntPtr*)(source + at), *(IntPtr*)(byAssign + at));
     }
 
     [Fact]
@@ -142,11 +142,11 @@ public unsafe class RecordTests
         Module.auu((br*)(source + 12), 2, 0);
         pd_ListViewItem* t = (pd_ListViewItem*)target;
 
-        Assert.True(Module.aag(t, (pd_ListViewItem*)source) == t);
+        Assert.True(Module.assign(t, (pd_ListViewItem*)source) == t);
         Assert.Equal("item", Text(target));
         Assert.Equal(2, *(int*)(target + 24));
         Assert.NotEqual(*(IntPtr*)(source + 12), *(IntPtr*)(target + 12));
-        Assert.True(Module.aag(t, t) == t);
+        Assert.True(Module.assign(t, t) == t);
         Assert.Equal("item", Text(target));
     }
 
@@ -157,20 +157,20 @@ public unsafe class RecordTests
         PD_StringW wide = default;
         Module.PD_netStringToPyramidStr("text", &narrow);
         Module.PD_netStringToPyramidStrW("text", &wide);
-        Module.tz(&narrow);
-        Module.ua(&wide);
+        Module.clear(&narrow);
+        Module.clear(&wide);
         Assert.Equal(new byte[12], Bytes((IntPtr)(&narrow), 12));
         Assert.Equal(new byte[12], Bytes((IntPtr)(&wide), 12));
 
         IntPtr memory = Zeroed(12), vector = Zeroed(12), matrix = Zeroed(16);
         Module.auo((PD_Memory*)memory, 32);
-        Module.tw((PD_Memory*)memory);
+        Module.clear((PD_Memory*)memory);
         Assert.Equal(new byte[12], Bytes(memory, 12));
         Module.avc((PD_VectorArr*)vector, 5);
-        Module.vm((PD_VectorArr*)vector);
+        Module.clear((PD_VectorArr*)vector);
         Assert.Equal(new byte[12], Bytes(vector, 12));
         Module.avd((PD_Matrix*)matrix, 2, 3);
-        Module.vn((PD_Matrix*)matrix);
+        Module.clear((PD_Matrix*)matrix);
         Assert.Equal(new[] { 4, 4 }, new[] { *(int*)(matrix + 8), *(int*)(matrix + 12) });
     }
 }

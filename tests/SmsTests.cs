@@ -12,7 +12,7 @@ public unsafe class SmsTests
         PD_StringW response = default;
         Assert.Equal(1, Module.PD_netWebSendSMS(W("ann"), W(password), W("3141"), W(to), W("Café & co: 100% + more?"), &response));
         string text = new string(Module.aus(&response));
-        Module.ua(&response);
+        Module.clear(&response);
         return text;
     }
 

@@ -9,6 +9,6 @@ public unsafe class StringTests
 
         Assert.Equal(1, Module.PD_netStringToPyramidStrW("héllo, host", &str));
         Assert.Equal("héllo, host", new string(Module.aus(&str)));
-        Module.ua(&str);
+        Module.clear(&str);
     }
 }

@@ -20,7 +20,7 @@ public unsafe class SystemTests
         PD_StringW result = default;
         Assert.Equal(1, query(&result));
         string text = new string(Module.aus(&result));
-        Module.ua(&result);
+        Module.clear(&result);
         return text;
     }
 
