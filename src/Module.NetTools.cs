@@ -473,7 +473,7 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     // returns 1 if the String path is one of these: "C:", "C:\" or "C:/", 0 if not
-    public static byte vg(string path)
+    public static byte isDrivePath(string path)
     {
         PD_setUserError(0);
 
@@ -896,7 +896,7 @@ internal static partial class Module
     // NetGdiP.cs - GDI+ Windows Functions
     // ------------------------------------------------------------------
 
-    public static System.Drawing.Imaging.ImageFormat aab(int format)
+    public static System.Drawing.Imaging.ImageFormat getImageFormat(int format)
     {
         // Maps the native format code 1..6 to a GDI+ ImageFormat. Any other code, including 0 and
         // negative values, falls back to Bmp.
@@ -2172,7 +2172,7 @@ internal static partial class Module
 	    return 1;
     }
 
-    public static unsafe int aob(PD_StringW * version)
+    public static unsafe int PD_netSystemGetOSVersion(PD_StringW * version)
     {
         PD_setUserError(0);
 
@@ -2190,7 +2190,7 @@ internal static partial class Module
         return 1;
     }
 
-    public static int aoe()
+    public static int PD_netSystemLockWorkStation()
     {
         PD_setUserError(0);
 
@@ -2581,7 +2581,7 @@ internal static partial class Module
     // gets the tree node named by a comma separated list of zero-based indexes from the root:
     // "0" is the first root node and "0,2" its third child. An empty list, a non-number or an
     // index out of range gives null.
-    public static unsafe System.Windows.Forms.TreeNode aog(TreeView tv, char *indexList)
+    public static unsafe System.Windows.Forms.TreeNode pd_netGetTreeNodeFromIndexList(TreeView tv, char *indexList)
     {
         System.Windows.Forms.TreeNodeCollection nodes = tv.Nodes;
         System.Windows.Forms.TreeNode node = null;
@@ -2623,7 +2623,7 @@ internal static partial class Module
         }
 
 	    // 1. check the index list is valid
-	    System.Windows.Forms.TreeNode nd = aog(tv, itemIndexListStr);
+	    System.Windows.Forms.TreeNode nd = pd_netGetTreeNodeFromIndexList(tv, itemIndexListStr);
 
 	    if (nd == null)
 	    {
@@ -2718,7 +2718,7 @@ internal static partial class Module
         }
 
 	    // 1. check the index list is valid
-	    System.Windows.Forms.TreeNode nd = aog(tv, itemIndexListStr);
+	    System.Windows.Forms.TreeNode nd = pd_netGetTreeNodeFromIndexList(tv, itemIndexListStr);
 
 	    if (nd == null)
 	    {
@@ -2752,7 +2752,7 @@ internal static partial class Module
         }
 
 	    // 1. check the index list is valid
-	    System.Windows.Forms.TreeNode nd = aog(tv, itemIndexListStr);
+	    System.Windows.Forms.TreeNode nd = pd_netGetTreeNodeFromIndexList(tv, itemIndexListStr);
 
 	    if (nd == null)
 	    {
@@ -2831,7 +2831,7 @@ internal static partial class Module
         }
 
 	    // get the tree node based upon the list of indexes
-        System.Windows.Forms.TreeNode node = aog(tv, indexList);
+        System.Windows.Forms.TreeNode node = pd_netGetTreeNodeFromIndexList(tv, indexList);
 
         if (node == null)
         {

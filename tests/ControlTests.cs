@@ -143,7 +143,7 @@ public unsafe class ControlTests
     [InlineData("", null)]
     public void IndexListNamesANodeFromTheRoot(string indexList, string expected)
     {
-        Assert.Equal(expected, Module.aog(Tree(), W(indexList))?.Text);
+        Assert.Equal(expected, Module.pd_netGetTreeNodeFromIndexList(Tree(), W(indexList))?.Text);
     }
 
     [Fact]

@@ -35,13 +35,13 @@ public unsafe class SystemTests
     public void SystemQueries()
     {
         Assert.Equal(Application.StartupPath, Ask(Module.PD_netSystemGetStartupPath));
-        Assert.Equal(Environment.OSVersion.ToString(), Ask(Module.aob));
+        Assert.Equal(Environment.OSVersion.ToString(), Ask(Module.PD_netSystemGetOSVersion));
         Assert.Equal(Environment.MachineName, Ask(Module.PD_netSystemGetMachineName));
         Assert.Equal(Environment.UserDomainName, Ask(Module.PD_netSystemGetNetworkDomainName));
         Assert.Equal(Environment.UserName, Ask(Module.PD_netSystemGetUserName));
         Assert.Contains("PD_netSystemGetStackTrace", Ask(Module.PD_netSystemGetStackTrace));
         Assert.InRange(Module.PD_netSystemGetTimeElapsed() - Environment.TickCount, -1000, 0);
-        Assert.Equal(1, Module.aoe());
+        Assert.Equal(1, Module.PD_netSystemLockWorkStation());
     }
 
     [Fact]
@@ -91,7 +91,7 @@ public unsafe class SystemTests
     [InlineData(null, 0)]
     public void DrivePaths(string path, byte expected)
     {
-        Assert.Equal(expected, Module.vg(path));
+        Assert.Equal(expected, Module.isDrivePath(path));
     }
 
     [Fact]
@@ -119,10 +119,11 @@ public unsafe class SystemTests
     public void ImageFormatCodesFallBackToBmp()
     {
         Assert.Equal(new[] { ImageFormat.Bmp, ImageFormat.Gif, ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Tiff, ImageFormat.Wmf },
-            new[] { Module.aab(1), Module.aab(2), Module.aab(3), Module.aab(4), Module.aab(5), Module.aab(6) });
-        Assert.Equal(ImageFormat.Bmp, Module.aab(0));
-        Assert.Equal(ImageFormat.Bmp, Module.aab(7));
-        Assert.Equal(ImageFormat.Bmp, Module.aab(-1));
+            new[] { Module.getImageFormat(1), Module.getImageFormat(2), Module.getImageFormat(3),
+                Module.getImageFormat(4), Module.getImageFormat(5), Module.getImageFormat(6) });
+        Assert.Equal(ImageFormat.Bmp, Module.getImageFormat(0));
+        Assert.Equal(ImageFormat.Bmp, Module.getImageFormat(7));
+        Assert.Equal(ImageFormat.Bmp, Module.getImageFormat(-1));
     }
 
     [Fact]
