@@ -13,13 +13,13 @@ internal partial class Module
 	/// </summary>
 	public static unsafe bm* assign(bm* h, bm* i)
 	{
-		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
+		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
 	public static unsafe bn* assign(bn* h, bn* i)
 	{
-		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
+		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
@@ -38,13 +38,13 @@ internal partial class Module
 
 	public static unsafe bs* assign(bs* h, bs* i)
 	{
-		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
+		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
 	public static unsafe bt* assign(bt* h, bt* i)
 	{
-		*(int*)((nint)h + 4L) = *(int*)((nint)i + 4L);
+		*(int*)((IntPtr)h + 4L) = *(int*)((IntPtr)i + 4L);
 		return h;
 	}
 
@@ -200,8 +200,7 @@ internal partial class Module
 		{
 			return 1;
 		}
-		// The conditional yields only 0 or 1, so the checked byte cast can never overflow.
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	public static unsafe byte avx(bx* h)
@@ -216,7 +215,7 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	/// <summary>
@@ -227,7 +226,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -262,7 +261,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -293,7 +292,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -316,7 +315,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -466,10 +465,10 @@ internal partial class Module
 		PD_setUserError(0);
 		// The base handler must see every message before the checks below. Its result is what gets
 		// returned for any message not matched here.
-		int num = byg((PD_ProcessComponent*)h, pubMesg);
-		if (num > 2)
+		int baseResult = byg((PD_ProcessComponent*)h, pubMesg);
+		if (baseResult > 2)
 		{
-			return num;
+			return baseResult;
 		}
 		// The message object is read through its PD_String base to get its text. A nonzero result
 		// from PD_strsEqual means the strings match. The third argument is 0 on all three
@@ -493,7 +492,7 @@ internal partial class Module
 			return 1;
 		}
 		// Any other message returns the base handler's result unchanged.
-		return num;
+		return baseResult;
 	}
 
 	// The database access interface entries and name. Their values are hidden by the code, so none
@@ -590,7 +589,7 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	public static unsafe byte bfh(gl* h)
@@ -605,7 +604,7 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	public static unsafe byte bgo(ho* h)
@@ -620,7 +619,7 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	public static unsafe byte bhp(hi* h)
@@ -635,14 +634,14 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	public static unsafe int biy(gd* h)
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -669,7 +668,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -696,7 +695,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -723,7 +722,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -750,7 +749,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -769,7 +768,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -797,7 +796,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -816,7 +815,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -852,25 +851,21 @@ internal partial class Module
 	public static unsafe int releasePrintMgr(PD_CompPrint* h)
 	{
 		PD_setUserError(0);
-		nint num = default(nint);
 		// The slot is read as a signed int and reinterpreted as unsigned, so the full 32-bit
 		// handle value is kept when it is widened to an IntPtr below.
-		uint num2 = (uint)(*(int*)((IntPtr)h + 112L));
+		uint handleValue = (uint)(*(int*)((IntPtr)h + 112L));
 		// The zero check has to come before the conversion. Converting a zero IntPtr to GCHandle
 		// throws InvalidOperationException.
-		if (num2 != 0)
+		if (handleValue != 0)
 		{
-			nint* ptr = &num;
-			IntPtr value = (IntPtr)num2;
-			*ptr = value;
 			// The explicit IntPtr-to-GCHandle conversion rebuilds the handle from its raw value.
 			// The value must be one that GCHandle.ToIntPtr produced and that has not yet been
 			// freed.
-			GCHandle gCHandle = (GCHandle)num;
+			GCHandle handle = (GCHandle)(IntPtr)handleValue;
 			// The `as` cast yields null rather than throwing when the target is not a PD_PrintMgr.
 			// Either way, the result is discarded.
-			_ = gCHandle.Target as pdwinui.PD_PrintMgr;
-			gCHandle.Free();
+			_ = handle.Target as pdwinui.PD_PrintMgr;
+			handle.Free();
 			*(int*)((IntPtr)h + 112L) = 0;
 		}
 		return 1;
@@ -1028,7 +1023,7 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	public static unsafe byte brw(jb* h)
@@ -1043,7 +1038,7 @@ internal partial class Module
 		{
 			return 1;
 		}
-		return checked((byte)((*(int*)((IntPtr)h + 12L) == 0) ? 1 : 0));
+		return (byte)(*(int*)((IntPtr)h + 12L) == 0 ? 1 : 0);
 	}
 
 	[DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
@@ -1067,7 +1062,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -1107,7 +1102,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 0;
 		return 1;
@@ -1149,7 +1144,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -1168,7 +1163,7 @@ internal partial class Module
 	{
 		PD_setUserError(0);
 		*(int*)((IntPtr)h + 8L) = 0;
-		*(int*)((IntPtr)h + 8 + 4L) = 0;
+		*(int*)((IntPtr)h + 12L) = 0;
 		*(sbyte*)((IntPtr)h + 5L) = 0;
 		*(sbyte*)((IntPtr)h + 4L) = 1;
 		return 1;
@@ -1244,18 +1239,13 @@ internal partial class Module
 		{
 			return 1;
 		}
-		byte b2;
 		// The cheap integer and byte fields are compared first. The && short-circuits, so the
 		// string and key-input comparisons only run when the scalar fields already match.
 		if (*(int*)h == *(int*)obj && *(int*)((IntPtr)h + 4L) == *(int*)((IntPtr)obj + 4L) && *(sbyte*)((IntPtr)h + 8L) == *(sbyte*)((IntPtr)obj + 8L) && *(sbyte*)((IntPtr)h + 9L) == *(sbyte*)((IntPtr)obj + 9L) && auv((PD_StringW*)((IntPtr)h + 12L), (PD_StringW*)((IntPtr)obj + 12L)) != 0 && cax((PD_WinKeyInputW*)((IntPtr)h + 24L), (PD_WinKeyInputW*)((IntPtr)obj + 24L)))
 		{
-			b2 = 1;
+			return 1;
 		}
-		else
-		{
-			b2 = 0;
-		}
-		return b2;
+		return 0;
 	}
 
 	/// <summary>
