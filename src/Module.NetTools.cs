@@ -314,7 +314,6 @@ internal static partial class Module
         return c;
     }
 
-    // Time complexity: 0(1)
     public static unsafe void clear(PD_Memory* c)
     {
         // Passes a size of 0, which empties the memory block.
@@ -352,7 +351,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern PD_String* aup(PD_String* str, sbyte* buf);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(PD_String* c)
     {
         // Assigning a null buffer empties the string.
@@ -368,7 +366,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern PD_StringW* auq(PD_StringW* str, char* buf);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(PD_StringW* c)
     {
         // Assigning a null buffer empties the wide string.
@@ -401,10 +398,9 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void vv(bo* c, uint size, byte flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(bo* c)
     {
-        vv(c, 0, (byte)0);
+        vv(c, 0, 0);
     }
 
     /// <summary>
@@ -657,7 +653,6 @@ internal static partial class Module
     // Matrix.h
     // ------------------------------------------------------------------
 
-    // Time complexity: 0(1)
     public static unsafe void clear(PD_Matrix* c)
     {
         // Resets the matrix to a 4 by 4 shape.
@@ -763,7 +758,6 @@ internal static partial class Module
     // ------------------------------------------------------------------
 
     // constructor, sets the first three members to 0
-    // Time complexity: 0(1)
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe br* construct(br* c)
     {
@@ -800,7 +794,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void ym(di* c, uint size, int flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(di* c)
     {
         ym(c, 0 , 0);
@@ -977,7 +970,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void abl(dr* c, uint size, int flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(dr* c)
     {
         abl(c, 0, 0);
@@ -1193,7 +1185,6 @@ internal static partial class Module
     // NetMath.cs
     // ------------------------------------------------------------------
 
-    // Time complexity: 0(1)
 	public static float PD_netMathRound(float value, int decimalPlace)
     {
         PD_setUserError(0);
@@ -1236,10 +1227,9 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void afw(ec* c, uint size, byte flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(ec* c)
     {
-        afw(c, 0, (byte)0);
+        afw(c, 0, 0);
     }
 
     [DllImport("pdfcoreu", CallingConvention = CallingConvention.Cdecl)]
@@ -1289,7 +1279,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void agy(ed* c, uint size, int flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(ed* c)
     {
         agy(c, 0, 0);
@@ -1325,7 +1314,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void ahz(ej* c, uint size, int flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(ej* c)
     {
         ahz(c, 0, 0);
@@ -1702,7 +1690,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void amh(er* c, uint size, int flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(er* c)
     {
         amh(c, 0, 0);
@@ -2179,7 +2166,7 @@ internal static partial class Module
         aur(version, (char*)0);
 
         // Holds the OSVersion text form, which includes the platform name and version numbers.
-        String netVersion = (String)System.Environment.OSVersion.ToString();
+        String netVersion = System.Environment.OSVersion.ToString();
 
         int result = PD_netStringToPyramidStrW(netVersion, version);
         if (result > 2)
@@ -2229,9 +2216,7 @@ internal static partial class Module
     {
         PD_setUserError(0);
 
-	    int TickCount = Environment.TickCount;
-
-        return TickCount;
+        return Environment.TickCount;
     }
 
     // gets the network domain name associated with the current user and stores it in
@@ -2563,7 +2548,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void apj(fa* c, uint size, int flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(fa* c)
     {
         apj(c, 0, 0);
@@ -3079,7 +3063,6 @@ internal static partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static unsafe extern void asz(fg* c, uint size, int flag);
 
-    // Time complexity: 0(1)
     public static unsafe void clear(fg* c)
     {
         asz(c, 0, 0);
