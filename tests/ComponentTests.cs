@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using Xunit;
 
-// Jobs 11 to 15: the host hands the module its own component records, here zeroed or patterned
+// The components: the host hands the module its own component records, here zeroed or patterned
 // native memory of the right size.
 public unsafe class ComponentTests
 {

@@ -2,8 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
-// Job 16: the host's native containers, their iterators and callbacks, in both parts. Each rule
-// is checked through every container type that has it.
+// The host's native containers, their iterators and callbacks, in both files. Each rule is
+// checked through every container type that has it.
 public unsafe class ContainerTests
 {
     internal static IntPtr Zeroed(int size)
@@ -153,8 +153,8 @@ public unsafe class ContainerTests
         return bytes;
     }
 
-    // Each callback type: its constructor and its set. Part 1 narrows the pointer to 4 bytes; part 2
-    // keeps it whole.
+    // Each callback type: its constructor and its set. Module.Components.cs narrows the pointer to 4
+    // bytes; Module.NetTools.cs keeps it whole.
     static readonly (Action<IntPtr> construct, Action<IntPtr, uint, IntPtr> set, bool narrow)[] Callbacks =
     {
         (c => Module.construct((bo*)c), (c, i, p) => Module.set((bo*)c, i, (PD_FormulaNode**)p), true),
@@ -194,7 +194,7 @@ public unsafe class ContainerTests
         }
     }
 
-    // Every type's copy of the count at 4, and its read where it has one, in both parts.
+    // Every type's copy of the count at 4, and its read where it has one, in both files.
     static readonly Func<IntPtr, IntPtr, IntPtr>[] CountCopies =
     {
         (h, i) => (IntPtr)Module.assign((bm*)h, (bm*)i), (h, i) => (IntPtr)Module.assign((bn*)h, (bn*)i),

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
-// Jobs 1 to 4: the host hands the module a control as a GCHandle value and native wide strings.
+// The controls: the host hands the module a control as a GCHandle value and native wide strings.
 public unsafe class ControlTests
 {
     static void* Handle(object control) => (void*)GCHandle.ToIntPtr(GCHandle.Alloc(control));

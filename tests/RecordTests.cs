@@ -3,8 +3,8 @@ using System.Linq;
 using Xunit;
 using static ContainerTests;
 
-// Job 17: copies and compares of the host's native records, and the clears of its strings,
-// memory blocks, vectors and matrices.
+// Copies and compares of the host's native records, and the clears of its strings, memory
+// blocks, vectors and matrices.
 public unsafe class RecordTests
 {
     static string Text(IntPtr str) => new string(Module.aus((PD_StringW*)str));

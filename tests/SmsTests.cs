@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
-// Job 9: sending an SMS through the gateway, here its stand-in on 127.0.0.1.
+// Sending an SMS through the gateway, here its stand-in on 127.0.0.1.
 public unsafe class SmsTests
 {
     static char* W(string text) => (char*)Marshal.StringToHGlobalUni(text);

@@ -7,8 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// Jobs 5 to 8 and 10: system and environment queries, numbers, opening a URL, strings handed to
-// the host.
+// System and environment queries, numbers, opening a URL, strings handed to the host.
 public unsafe class SystemTests
 {
     static char* W(string text) => (char*)Marshal.StringToHGlobalUni(text);
