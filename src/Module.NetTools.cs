@@ -1001,7 +1001,7 @@ internal static partial class Module
 	{
         PD_setUserError(0);
 
-		int i;
+		int itemCount;
 
 	    uint numItemsToRemove;
 
@@ -1013,15 +1013,15 @@ internal static partial class Module
 	    }
 
 	    // get count of items in listView
-	    i = listView.Items.Count;
+	    itemCount = listView.Items.Count;
 
-	    if (itemIndex >= 0 && itemIndex < i)
+	    if (itemIndex >= 0 && itemIndex < itemCount)
 	    {
 		    // Clamps the count to the items that remain. For example, with 10 items, index 7 and a
 		    // request for 5, only 3 are removed (indexes 7, 8, 9).
-		    if ((itemIndex + numItemsToDelete) > i)
+		    if ((itemIndex + numItemsToDelete) > itemCount)
 		    {
-			    numItemsToDelete = i - itemIndex;
+			    numItemsToDelete = itemCount - itemIndex;
 		    }
 		    // With a valid index, a request of 0 still lands here and returns 0, not 1.
 		    if (numItemsToDelete == 0)
